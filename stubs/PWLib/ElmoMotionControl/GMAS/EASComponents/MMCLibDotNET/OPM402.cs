@@ -1,0 +1,14 @@
+// Replacement for the library type ElmoMotionControl.GMAS.EASComponents.MMCLibDotNET.OPM402: written from its callers in this program.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Net;
+using System.Windows.Forms;
+
+namespace ElmoMotionControl.GMAS.EASComponents.MMCLibDotNET
+{
+    public enum OPM402
+    {
+        None,
+    }
+}

@@ -1,0 +1,14 @@
+// Replacement for the library type PWLib.MotionControl.MotorError: written from its callers in this program.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Net;
+using System.Windows.Forms;
+
+namespace PWLib.MotionControl
+{
+    public enum MotorError
+    {
+        None,
+    }
+}

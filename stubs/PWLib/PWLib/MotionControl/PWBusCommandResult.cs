@@ -1,0 +1,13 @@
+// Replacement for the library type PWLib.MotionControl.PWBusCommandResult: written from its callers in this program.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Net;
+using System.Windows.Forms;
+
+namespace PWLib.MotionControl
+{
+    public class PWBusCommandResult
+    {
+    }
+}
