@@ -1,15 +1,27 @@
-// Replacement for the library type PWLib.Paths: written from its callers in this program.
+// Replacement for the maker's library type PWLib.Paths: written from its callers in this program.
 using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Net;
-using System.Windows.Forms;
+using System.IO;
+using System.Reflection;
 
 namespace PWLib
 {
     public static class Paths
     {
-        public static string CurrentExecutableFilePath { get; set; }
-        public static string ZenbeTroHomeDir { get; set; }
+        /// <summary>The program's own .exe (under Mono too, not the mono binary).</summary>
+        public static string CurrentExecutableFilePath
+        {
+            get { return (Assembly.GetEntryAssembly() ?? Assembly.GetExecutingAssembly()).Location; }
+        }
+
+        /// <summary>The folder that holds the tools' settings and logs; created on first use.</summary>
+        public static string ZenbeTroHomeDir
+        {
+            get
+            {
+                string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "ZenbeTro");
+                Directory.CreateDirectory(dir);
+                return dir;
+            }
+        }
     }
 }
