@@ -1,13 +1,13 @@
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Net;
 using System.Windows.Forms;
 
 namespace AlraDex.AmcTester
 {
-    public class AmcTesterForm : System.Windows.Forms.Form
+    // Only its launch is in the first commit: a plain window with its title.
+    public class AmcTesterForm : Form
     {
-        public AmcTesterForm() { Text = "AmcTesterForm"; }
+        public AmcTesterForm()
+        {
+            Text = "AMC Tester";
+        }
     }
 }

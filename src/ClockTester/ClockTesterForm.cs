@@ -1,13 +1,13 @@
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Net;
 using System.Windows.Forms;
 
 namespace AlraDex.ClockTester
 {
-    public class ClockTesterForm : System.Windows.Forms.Form
+    // Only its launch is in the first commit: a plain window with its title.
+    public class ClockTesterForm : Form
     {
-        public ClockTesterForm() { Text = "ClockTesterForm"; }
+        public ClockTesterForm()
+        {
+            Text = "Clock Tester";
+        }
     }
 }

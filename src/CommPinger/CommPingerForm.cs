@@ -1,13 +1,13 @@
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Net;
 using System.Windows.Forms;
 
 namespace AlraDex.CommPinger
 {
-    public class CommPingerForm : System.Windows.Forms.Form
+    // Only its launch is in the first commit: a plain window with its title.
+    public class CommPingerForm : Form
     {
-        public CommPingerForm() { Text = "CommPingerForm"; }
+        public CommPingerForm()
+        {
+            Text = "Comm Pinger";
+        }
     }
 }

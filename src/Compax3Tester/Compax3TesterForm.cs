@@ -1,13 +1,13 @@
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Net;
 using System.Windows.Forms;
 
 namespace AlraDex.Compax3Tester
 {
-    public class Compax3TesterForm : System.Windows.Forms.Form
+    // Only its launch is in the first commit: a plain window with its title.
+    public class Compax3TesterForm : Form
     {
-        public Compax3TesterForm() { Text = "Compax3TesterForm"; }
+        public Compax3TesterForm()
+        {
+            Text = "Compax3 Tester";
+        }
     }
 }

@@ -1,13 +1,13 @@
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Net;
 using System.Windows.Forms;
 
 namespace AlraDex.DeltaTTester
 {
-    public class DeltaTTesterForm : System.Windows.Forms.Form
+    // Only its launch is in the first commit: a plain window with its title.
+    public class DeltaTTesterForm : Form
     {
-        public DeltaTTesterForm() { Text = "DeltaTTesterForm"; }
+        public DeltaTTesterForm()
+        {
+            Text = "Delta-T Tester";
+        }
     }
 }

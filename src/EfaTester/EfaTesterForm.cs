@@ -1,13 +1,13 @@
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Net;
 using System.Windows.Forms;
 
 namespace AlraDex.EfaTester
 {
-    public class EfaTesterForm : System.Windows.Forms.Form
+    // Only its launch is in the first commit: a plain window with its title.
+    public class EfaTesterForm : Form
     {
-        public EfaTesterForm() { Text = "EfaTesterForm"; }
+        public EfaTesterForm()
+        {
+            Text = "EFA Tester";
+        }
     }
 }

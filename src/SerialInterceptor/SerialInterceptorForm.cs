@@ -1,13 +1,13 @@
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Net;
 using System.Windows.Forms;
 
 namespace AlraDex.SerialInterceptor
 {
-    public class SerialInterceptorForm : System.Windows.Forms.Form
+    // Only its launch is in the first commit: a plain window with its title.
+    public class SerialInterceptorForm : Form
     {
-        public SerialInterceptorForm() { Text = "SerialInterceptorForm"; }
+        public SerialInterceptorForm()
+        {
+            Text = "Serial Interceptor";
+        }
     }
 }

@@ -1,13 +1,13 @@
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Net;
 using System.Windows.Forms;
 
 namespace AlraDex.SerialLineListener
 {
-    public class SerialLineListenerForm : System.Windows.Forms.Form
+    // Only its launch is in the first commit: a plain window with its title.
+    public class SerialLineListenerForm : Form
     {
-        public SerialLineListenerForm() { Text = "SerialLineListenerForm"; }
+        public SerialLineListenerForm()
+        {
+            Text = "Serial Line Listener";
+        }
     }
 }

@@ -1,14 +1,16 @@
-// Replacement for the library type PWLib.ProcessUtils: written from its callers in this program.
+// Replacement for the maker's library type PWLib.ProcessUtils: written from its callers in this program.
 using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Net;
-using System.Windows.Forms;
+using System.Diagnostics;
 
 namespace PWLib
 {
     public static class ProcessUtils
     {
-        public static void ShowExplorerWindowAndSelect(string filePath) { throw new NotImplementedException(); }
+        /// <summary>Opens Windows Explorer with the file selected; where there is no Explorer, does nothing.</summary>
+        public static void ShowExplorerWindowAndSelect(string filePath)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                Process.Start("explorer.exe", "/select,\"" + filePath + "\"");
+        }
     }
 }

@@ -1,14 +1,14 @@
-// Replacement for the library type PWLibForms.DataAnalyzer.DataAnalysisForm: written from its callers in this program.
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Net;
+// Replacement for the maker's library window PWLibForms.DataAnalyzer.DataAnalysisForm: the program only
+// opens it, so it is a plain window with its title.
 using System.Windows.Forms;
 
 namespace PWLibForms.DataAnalyzer
 {
-    public class DataAnalysisForm : System.Windows.Forms.Form
+    public class DataAnalysisForm : Form
     {
-        public DataAnalysisForm() { Text = "DataAnalysisForm"; }
+        public DataAnalysisForm()
+        {
+            Text = "Data Analyzer";
+        }
     }
 }
