@@ -10,6 +10,9 @@ using PWLib.Config;
 using PWLib.Forms;
 using Xunit;
 
+// The windows of all tests share one WinForms driver: run them one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace AlraDex.Tests
 {
     public class ConfigurationTests

@@ -1,14 +1,15 @@
 // Replacement for the library type PWLib.Forms.SingleInstanceForm: written from its callers in this program.
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Net;
 using System.Windows.Forms;
 
 namespace PWLib.Forms
 {
-    public class SingleInstanceForm : System.Windows.Forms.Form
+    /// <summary>A form created once and shown many times: a user's close hides it.</summary>
+    public class SingleInstanceForm : Form
     {
-        public SingleInstanceForm() { Text = "SingleInstanceForm"; }
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            GuiUtil.HideUnlessShuttingDown(this, e);
+            base.OnFormClosing(e);
+        }
     }
 }

@@ -1,16 +1,23 @@
 // Replacement for the library type PWLib.UserControls.ucDoubleUpDown: written from its callers in this program.
 using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Net;
 using System.Windows.Forms;
 
 namespace PWLib.UserControls
 {
-    public class ucDoubleUpDown : System.Windows.Forms.NumericUpDown
+    /// <summary>A NumericUpDown whose Value can also be read and written as a double or an int.</summary>
+    public class ucDoubleUpDown : NumericUpDown
     {
-        public double DoubleValue { get; set; }
-        public int IntValue { get; set; }
-        public ucDoubleUpDown() { Text = "ucDoubleUpDown"; }
+        public double DoubleValue
+        {
+            get { return (double)Value; }
+            set { Value = (decimal)value; }
+        }
+
+        /// <summary>Value rounded to the nearest int, halves away from zero.</summary>
+        public int IntValue
+        {
+            get { return (int)Math.Round(Value, MidpointRounding.AwayFromZero); }
+            set { Value = value; }
+        }
     }
 }

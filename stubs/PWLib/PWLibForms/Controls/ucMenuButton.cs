@@ -1,15 +1,20 @@
 // Replacement for the library type PWLibForms.Controls.ucMenuButton: written from its callers in this program.
 using System;
-using System.Collections.Generic;
 using System.Drawing;
-using System.Net;
 using System.Windows.Forms;
 
 namespace PWLibForms.Controls
 {
-    public class ucMenuButton : System.Windows.Forms.Button
+    /// <summary>A button that drops its Menu down below itself when clicked.</summary>
+    public class ucMenuButton : Button
     {
         public ContextMenuStrip Menu { get; set; }
-        public ucMenuButton() { Text = "ucMenuButton"; }
+
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            if (Menu != null)
+                Menu.Show(this, new Point(0, Height));
+        }
     }
 }
