@@ -1,17 +1,26 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
-using System.Net;
-using System.Windows.Forms;
 using PWLib.MotionControl;
 
 namespace AlraDex.PWBusTester
 {
+    /// <summary>One poll of the axis: the values fetched, with the time and the round trip.</summary>
     public class DataSample
     {
-        public DataSample(DateTime sampleTime) { }
+        public readonly Dictionary<PWBusAxisValue, double> Values = new Dictionary<PWBusAxisValue, double>();
+
+        public DataSample(DateTime sampleTime)
+        {
+            SampleTime = sampleTime;
+        }
+
+        public DateTime SampleTime { get; }
         public DateTime ResponseReceivedTime { get; set; }
         public double RoundTripMsec { get; set; }
-        public void SetValue(PWBusAxisValue id, double value) { throw new NotImplementedException(); }
+
+        public void SetValue(PWBusAxisValue id, double value)
+        {
+            Values[id] = value;
+        }
     }
 }

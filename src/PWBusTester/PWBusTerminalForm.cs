@@ -55,6 +55,7 @@ namespace AlraDex.PWBusTester {
 				}
 				catch (Exception ex) {
 					this.ucTerminal.WriteLine("ERROR: " + ex.Message);
+					return;
 				}
 			}
 			else if (readTimeMatch.Success) {

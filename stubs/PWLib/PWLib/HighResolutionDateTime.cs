@@ -1,14 +1,11 @@
-// Replacement for the library type PWLib.HighResolutionDateTime: written from its callers in this program.
+// Replacement for the maker's library type PWLib.HighResolutionDateTime: written from its callers in this program.
 using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Net;
-using System.Windows.Forms;
 
 namespace PWLib
 {
+    /// <summary>UTC now; DateTime.UtcNow is already precise under Mono on Linux.</summary>
     public static class HighResolutionDateTime
     {
-        public static DateTime UtcNow { get; set; }
+        public static DateTime UtcNow => DateTime.UtcNow;
     }
 }

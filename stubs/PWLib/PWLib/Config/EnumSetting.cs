@@ -1,13 +1,11 @@
-// Replacement for the library type PWLib.Config.EnumSetting<T>: written from its callers in this program.
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Net;
-using System.Windows.Forms;
-
+// Replacement for the maker's library type PWLib.Config.EnumSetting<T>: written from its callers in this program.
 namespace PWLib.Config
 {
-    public class EnumSetting<T> : PWLib.Config.Setting<T>
+    /// <summary>An enum value of a SettingsGroup, stored in the file through a text map.</summary>
+    public class EnumSetting<T> : Setting<T>
     {
+        public EnumSetting(T defaultValue) : base(defaultValue)
+        {
+        }
     }
 }

@@ -1,13 +1,12 @@
-// Replacement for the library type PWLib.MotionControl.PWBusCommandResult: written from its callers in this program.
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Net;
-using System.Windows.Forms;
-
+// Replacement for the maker's library type PWLib.MotionControl.PWBusCommandResult: written from its callers in this program.
 namespace PWLib.MotionControl
 {
-    public class PWBusCommandResult
+    /// <summary>The result byte the axis answers a command with.</summary>
+    public enum PWBusCommandResult
     {
+        Ok = 0,
+        NotSettable = 1,
+        MotorDisabled = 2,
+        UnknownCommand = 3,
     }
 }

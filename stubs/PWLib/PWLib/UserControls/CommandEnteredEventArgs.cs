@@ -1,13 +1,10 @@
-// Replacement for the library type PWLib.UserControls.CommandEnteredEventArgs: written from its callers in this program.
+// Replacement for the maker's library type PWLib.UserControls.CommandEnteredEventArgs: written from its callers in this program.
 using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Net;
-using System.Windows.Forms;
 
 namespace PWLib.UserControls
 {
-    public class CommandEnteredEventArgs : System.EventArgs
+    /// <summary>The line entered in a ucTextTerminal.</summary>
+    public class CommandEnteredEventArgs : EventArgs
     {
         public string Command { get; set; }
     }

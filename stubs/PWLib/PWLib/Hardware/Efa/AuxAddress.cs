@@ -1,14 +1,10 @@
-// Replacement for the library type PWLib.Hardware.Efa.AuxAddress: written from its callers in this program.
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Net;
-using System.Windows.Forms;
-
+// Replacement for the maker's library type PWLib.Hardware.Efa.AuxAddress: written from its callers in this program.
 namespace PWLib.Hardware.Efa
 {
-    public enum AuxAddress
+    /// <summary>One-byte addresses on the AUX/PWBus line.</summary>
+    public enum AuxAddress : byte
     {
-        None,
+        Pc = 0x20,
+        Axis = 0x30,
     }
 }
