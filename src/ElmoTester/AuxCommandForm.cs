@@ -1,13 +1,15 @@
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Net;
-using System.Windows.Forms;
+using PWLib.Forms;
 
 namespace AlraDex.ElmoTester
 {
-    public class AuxCommandForm : System.Windows.Forms.Form
+    /// <summary>
+    /// "Aux commands": the program only opens this window. Shown again by its menu item, so a close only hides it.
+    /// </summary>
+    public class AuxCommandForm : SingleInstanceForm
     {
-        public AuxCommandForm() { Text = "AuxCommandForm"; }
+        public AuxCommandForm()
+        {
+            Text = "Aux commands";
+        }
     }
 }

@@ -1,14 +1,16 @@
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Net;
-using System.Windows.Forms;
+using PWLib.Forms;
 using PWLib.Hardware.Elmo;
 
 namespace AlraDex.ElmoTester
 {
-    public class CoggingCompensationForm : System.Windows.Forms.Form
+    /// <summary>
+    /// "Cogging compensation": the program only opens this window. Shown again by its menu item, so a close only hides it.
+    /// </summary>
+    public class CoggingCompensationForm : SingleInstanceForm
     {
-        public CoggingCompensationForm(ElmoCommSession elmo) { Text = "CoggingCompensationForm"; }
+        public CoggingCompensationForm(ElmoCommSession elmo)
+        {
+            Text = "Cogging compensation";
+        }
     }
 }

@@ -1,14 +1,16 @@
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Net;
 using System.Windows.Forms;
 using PWLib.Hardware.Elmo;
 
 namespace AlraDex.ElmoTester
 {
-    public class Dv3ErrorTestForm : System.Windows.Forms.Form
+    /// <summary>
+    /// "Check DV[3] error": the program only opens this window. A new one is opened on each click.
+    /// </summary>
+    public class Dv3ErrorTestForm : Form
     {
-        public Dv3ErrorTestForm(ElmoCommSession elmo) { Text = "Dv3ErrorTestForm"; }
+        public Dv3ErrorTestForm(ElmoCommSession elmo)
+        {
+            Text = "Check DV[3] error";
+        }
     }
 }

@@ -1,14 +1,16 @@
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Net;
-using System.Windows.Forms;
+using PWLib.Forms;
 using PWLib.Hardware.Elmo;
 
 namespace AlraDex.ElmoTester
 {
-    public class ElmoBitControlForm : System.Windows.Forms.Form
+    /// <summary>
+    /// "I/O Control": the program only opens this window. Shown again by its menu item, so a close only hides it.
+    /// </summary>
+    public class ElmoBitControlForm : SingleInstanceForm
     {
-        public ElmoBitControlForm(ElmoCommSession elmo) { Text = "ElmoBitControlForm"; }
+        public ElmoBitControlForm(ElmoCommSession elmo)
+        {
+            Text = "I/O Control";
+        }
     }
 }

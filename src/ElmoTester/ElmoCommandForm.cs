@@ -1,14 +1,16 @@
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Net;
 using System.Windows.Forms;
 using PWLib.Hardware.Elmo;
 
 namespace AlraDex.ElmoTester
 {
-    public class ElmoCommandForm : System.Windows.Forms.Form
+    /// <summary>
+    /// "Command window": the program only opens this window. A new one is opened on each click.
+    /// </summary>
+    public class ElmoCommandForm : Form
     {
-        public ElmoCommandForm(ElmoCommSession elmo) { Text = "ElmoCommandForm"; }
+        public ElmoCommandForm(ElmoCommSession elmo)
+        {
+            Text = "Command window";
+        }
     }
 }

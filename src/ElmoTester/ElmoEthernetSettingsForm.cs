@@ -1,14 +1,16 @@
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Net;
-using System.Windows.Forms;
+using PWLib.Forms;
 using PWLib.Hardware.Elmo;
 
 namespace AlraDex.ElmoTester
 {
-    public class ElmoEthernetSettingsForm : System.Windows.Forms.Form
+    /// <summary>
+    /// "Ethernet / IP settings": the program only opens this window. Shown again by its menu item, so a close only hides it.
+    /// </summary>
+    public class ElmoEthernetSettingsForm : SingleInstanceForm
     {
-        public ElmoEthernetSettingsForm(ElmoCommSession elmo) { Text = "ElmoEthernetSettingsForm"; }
+        public ElmoEthernetSettingsForm(ElmoCommSession elmo)
+        {
+            Text = "Ethernet / IP settings";
+        }
     }
 }

@@ -1,16 +1,29 @@
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Net;
 using System.Windows.Forms;
+using PWLib.Forms;
 using PWLib.Hardware.Elmo;
 
 namespace AlraDex.ElmoTester
 {
-    public class ElmoFindNoWrapForm : System.Windows.Forms.Form
+    /// <summary>
+    /// "Find NoWrap": shows the cable-wrap sensors the main window feeds it.
+    /// </summary>
+    public class ElmoFindNoWrapForm : SingleInstanceForm
     {
-        public ElmoFindNoWrapForm(ElmoCommSession elmo) { Text = "ElmoFindNoWrapForm"; }
-        public bool CcwSensor { get; set; }
-        public bool CwSensor { get; set; }
+        Label _label = new Label() { Dock = DockStyle.Fill };
+        bool _cwSensor, _ccwSensor;
+
+        public ElmoFindNoWrapForm(ElmoCommSession elmo)
+        {
+            Text = "Find NoWrap";
+            Controls.Add(_label);
+        }
+
+        public bool CwSensor { get { return _cwSensor; } set { _cwSensor = value; UpdateLabel(); } }
+        public bool CcwSensor { get { return _ccwSensor; } set { _ccwSensor = value; UpdateLabel(); } }
+
+        void UpdateLabel()
+        {
+            _label.Text = string.Format("CW sensor: {0}\nCCW sensor: {1}", _cwSensor, _ccwSensor);
+        }
     }
 }

@@ -1,15 +1,31 @@
 using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Net;
 using System.Windows.Forms;
 using PWLib.Hardware.Elmo;
 
 namespace AlraDex.ElmoTester
 {
-    public class ElmoGotoForm : System.Windows.Forms.Form
+    /// <summary>
+    /// "New movement control window": shows the counts per rev its getter gives, refreshed every second.
+    /// </summary>
+    public class ElmoGotoForm : Form
     {
-        public ElmoGotoForm(ElmoCommSession elmo) { Text = "ElmoGotoForm"; }
+        Label _label = new Label() { Dock = DockStyle.Fill };
+        Timer _timer = new Timer() { Interval = 1000 };
+
+        public ElmoGotoForm(ElmoCommSession elmo)
+        {
+            Text = "Movement control";
+            Controls.Add(_label);
+            _timer.Tick += (s, e) => UpdateLabel();
+            Shown += (s, e) => { UpdateLabel(); _timer.Start(); };
+            FormClosed += (s, e) => _timer.Dispose();
+        }
+
         public Func<int> AxisCountsPerRevGetter { get; set; }
+
+        void UpdateLabel()
+        {
+            _label.Text = "Counts per rev: " + (AxisCountsPerRevGetter == null ? 0 : AxisCountsPerRevGetter());
+        }
     }
 }

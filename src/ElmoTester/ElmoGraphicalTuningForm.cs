@@ -1,14 +1,16 @@
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Net;
-using System.Windows.Forms;
+using PWLib.Forms;
 using PWLib.Hardware.Elmo;
 
 namespace AlraDex.ElmoTester
 {
-    public class ElmoGraphicalTuningForm : System.Windows.Forms.Form
+    /// <summary>
+    /// "Graphical tuning": the program only opens this window. Shown again by its menu item, so a close only hides it.
+    /// </summary>
+    public class ElmoGraphicalTuningForm : SingleInstanceForm
     {
-        public ElmoGraphicalTuningForm(ElmoCommSession elmo) { Text = "ElmoGraphicalTuningForm"; }
+        public ElmoGraphicalTuningForm(ElmoCommSession elmo)
+        {
+            Text = "Graphical tuning";
+        }
     }
 }

@@ -1,14 +1,16 @@
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Net;
-using System.Windows.Forms;
+using PWLib.Forms;
 using PWLib.Hardware.Elmo;
 
 namespace AlraDex.ElmoTester
 {
-    public class ElmoLimitsProtectionsForm : System.Windows.Forms.Form
+    /// <summary>
+    /// "Limits and protections": the program only opens this window. Shown again by its menu item, so a close only hides it.
+    /// </summary>
+    public class ElmoLimitsProtectionsForm : SingleInstanceForm
     {
-        public ElmoLimitsProtectionsForm(ElmoCommSession elmo) { Text = "ElmoLimitsProtectionsForm"; }
+        public ElmoLimitsProtectionsForm(ElmoCommSession elmo)
+        {
+            Text = "Limits and protections";
+        }
     }
 }

@@ -1,15 +1,31 @@
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Net;
 using System.Windows.Forms;
+using PWLib.Forms;
 using PWLib.Hardware.Elmo;
 
 namespace AlraDex.ElmoTester
 {
-    public class ElmoM3ControlForm : System.Windows.Forms.Form
+    /// <summary>
+    /// "M3 Control": shows whether the drive's user program runs, as the main window feeds it.
+    /// </summary>
+    public class ElmoM3ControlForm : SingleInstanceForm
     {
-        public ElmoM3ControlForm(ElmoCommSession elmo) { Text = "ElmoM3ControlForm"; }
-        public bool IsUserProgramRunning { get; set; }
+        Label _label = new Label() { Dock = DockStyle.Fill };
+        bool _isUserProgramRunning;
+
+        public ElmoM3ControlForm(ElmoCommSession elmo)
+        {
+            Text = "M3 Control";
+            Controls.Add(_label);
+        }
+
+        public bool IsUserProgramRunning
+        {
+            get { return _isUserProgramRunning; }
+            set
+            {
+                _isUserProgramRunning = value;
+                _label.Text = "User program running: " + value;
+            }
+        }
     }
 }

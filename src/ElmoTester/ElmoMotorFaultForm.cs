@@ -1,14 +1,16 @@
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Net;
-using System.Windows.Forms;
+using PWLib.Forms;
 using PWLib.Hardware.Elmo;
 
 namespace AlraDex.ElmoTester
 {
-    public class ElmoMotorFaultForm : System.Windows.Forms.Form
+    /// <summary>
+    /// "Motor fault info": the program only opens this window. Shown again by its menu item, so a close only hides it.
+    /// </summary>
+    public class ElmoMotorFaultForm : SingleInstanceForm
     {
-        public ElmoMotorFaultForm(ElmoCommSession elmo) { Text = "ElmoMotorFaultForm"; }
+        public ElmoMotorFaultForm(ElmoCommSession elmo)
+        {
+            Text = "Motor fault info";
+        }
     }
 }

@@ -1,14 +1,16 @@
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Net;
-using System.Windows.Forms;
+using PWLib.Forms;
 using PWLib.Hardware.Elmo;
 
 namespace AlraDex.ElmoTester
 {
-    public class ElmoProgramControlForm : System.Windows.Forms.Form
+    /// <summary>
+    /// "User program control": the program only opens this window. Shown again by its menu item, so a close only hides it.
+    /// </summary>
+    public class ElmoProgramControlForm : SingleInstanceForm
     {
-        public ElmoProgramControlForm(ElmoCommSession elmo) { Text = "ElmoProgramControlForm"; }
+        public ElmoProgramControlForm(ElmoCommSession elmo)
+        {
+            Text = "User program control";
+        }
     }
 }

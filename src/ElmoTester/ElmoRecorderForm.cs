@@ -166,6 +166,7 @@ namespace AlraDex.ElmoTester
                 spectrumSamples.Add(new SpectrumAnalyzer.DataSample() { TimeSeconds = lastX / 1000.0, Value = val });
             }
 
+            _spectrumForm.AddSamples(spectrumSamples);
             _spectrumForm.Plot();
 
             // When there is no second signal, the old Value2 points are kept but hidden.
@@ -443,7 +444,6 @@ namespace AlraDex.ElmoTester
             int timeSampleMultiplier = timeMsec * 10;
 
             ElmoRecorderResponse resp1 = new ElmoRecorderResponse(fnDeriv, timeSampleMultiplier);
-            resp1.TimeSampleMultiplier = 1;
             resp1.Values = new double[numSamples];
 
             for (int i = 0; i < numSamples; i++)

@@ -1,14 +1,16 @@
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Net;
-using System.Windows.Forms;
+using PWLib.Forms;
 using PWLib.Hardware.Elmo;
 
 namespace AlraDex.ElmoTester
 {
-    public class ElmoUploadDownloadSettingsForm : System.Windows.Forms.Form
+    /// <summary>
+    /// "Upload/Download drive settings": the program only opens this window. Shown again by its menu item, so a close only hides it.
+    /// </summary>
+    public class ElmoUploadDownloadSettingsForm : SingleInstanceForm
     {
-        public ElmoUploadDownloadSettingsForm(ElmoCommSession elmo) { Text = "ElmoUploadDownloadSettingsForm"; }
+        public ElmoUploadDownloadSettingsForm(ElmoCommSession elmo)
+        {
+            Text = "Upload/Download drive settings";
+        }
     }
 }

@@ -1,15 +1,43 @@
-using System;
-using System.Collections.Generic;
 using System.Drawing;
-using System.Net;
 using System.Windows.Forms;
+using PWLib;
 
 namespace AlraDex.ElmoTester
 {
-    public class ElmoWarningsForm : System.Windows.Forms.Form
+    /// <summary>Shows the drive-configuration warnings of a serial connect. A user's close only hides it.</summary>
+    public class ElmoWarningsForm : Form
     {
-        public string WarningText { get; set; }
-        public Color WarningColor { get; set; }
-        public ElmoWarningsForm() { Text = "ElmoWarningsForm"; }
+        TextBox _textBox;
+
+        public ElmoWarningsForm()
+        {
+            Text = "Elmo warnings";
+            Size = new Size(600, 300);
+            _textBox = new TextBox
+                {
+                    Dock = DockStyle.Fill,
+                    Multiline = true,
+                    ReadOnly = true,
+                    ScrollBars = ScrollBars.Vertical,
+                };
+            Controls.Add(_textBox);
+            FormClosing += GuiUtil.HideUnlessShuttingDown;
+        }
+
+        public string WarningText
+        {
+            get { return _textBox.Text; }
+            set
+            {
+                _textBox.Text = value;
+                _textBox.Select(0, 0);
+            }
+        }
+
+        public Color WarningColor
+        {
+            get { return _textBox.ForeColor; }
+            set { _textBox.ForeColor = value; }
+        }
     }
 }

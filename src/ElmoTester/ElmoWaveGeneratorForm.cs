@@ -1,14 +1,16 @@
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Net;
-using System.Windows.Forms;
+using PWLib.Forms;
 using PWLib.Hardware.Elmo;
 
 namespace AlraDex.ElmoTester
 {
-    public class ElmoWaveGeneratorForm : System.Windows.Forms.Form
+    /// <summary>
+    /// "Signal generator": the program only opens this window. Shown again by its menu item, so a close only hides it.
+    /// </summary>
+    public class ElmoWaveGeneratorForm : SingleInstanceForm
     {
-        public ElmoWaveGeneratorForm(ElmoCommSession elmo) { Text = "ElmoWaveGeneratorForm"; }
+        public ElmoWaveGeneratorForm(ElmoCommSession elmo)
+        {
+            Text = "Signal generator";
+        }
     }
 }

@@ -1,14 +1,16 @@
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Net;
-using System.Windows.Forms;
+using PWLib.Forms;
 using PWLib.Hardware.Elmo;
 
 namespace AlraDex.ElmoTester
 {
-    public class FrequencySweepForm : System.Windows.Forms.Form
+    /// <summary>
+    /// "Frequency sweep": the program only opens this window. Shown again by its menu item, so a close only hides it.
+    /// </summary>
+    public class FrequencySweepForm : SingleInstanceForm
     {
-        public FrequencySweepForm(ElmoCommSession elmo, ElmoGraphicalTuningForm graphicalTuningForm) { Text = "FrequencySweepForm"; }
+        public FrequencySweepForm(ElmoCommSession elmo, ElmoGraphicalTuningForm graphicalTuningForm)
+        {
+            Text = "Frequency sweep";
+        }
     }
 }

@@ -1,14 +1,16 @@
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Net;
-using System.Windows.Forms;
+using PWLib.Forms;
 using PWLib.Hardware.Elmo;
 
 namespace AlraDex.ElmoTester
 {
-    public class HallSensorOverrideForm : System.Windows.Forms.Form
+    /// <summary>
+    /// "Hall sensor override": the program only opens this window. Shown again by its menu item, so a close only hides it.
+    /// </summary>
+    public class HallSensorOverrideForm : SingleInstanceForm
     {
-        public HallSensorOverrideForm(ElmoCommSession elmo) { Text = "HallSensorOverrideForm"; }
+        public HallSensorOverrideForm(ElmoCommSession elmo)
+        {
+            Text = "Hall sensor override";
+        }
     }
 }

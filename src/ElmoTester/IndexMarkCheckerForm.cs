@@ -1,15 +1,25 @@
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Net;
 using System.Windows.Forms;
+using PWLib.Forms;
 using PWLib.Hardware.Elmo;
 
 namespace AlraDex.ElmoTester
 {
-    public class IndexMarkCheckerForm : System.Windows.Forms.Form
+    /// <summary>
+    /// "Index mark monitor": shows the index capture state the main window feeds it every tick.
+    /// </summary>
+    public class IndexMarkCheckerForm : SingleInstanceForm
     {
-        public IndexMarkCheckerForm(ElmoCommSession elmo) { Text = "IndexMarkCheckerForm"; }
-        public void UpdateStatus(bool isHomeCaptureActive, int lastEncoderCapture) { throw new NotImplementedException(); }
+        Label _label = new Label() { Dock = DockStyle.Fill };
+
+        public IndexMarkCheckerForm(ElmoCommSession elmo)
+        {
+            Text = "Index mark monitor";
+            Controls.Add(_label);
+        }
+
+        public void UpdateStatus(bool isHomeCaptureActive, int lastEncoderCapture)
+        {
+            _label.Text = string.Format("Capture armed: {0}\nLast captured position: {1}", isHomeCaptureActive, lastEncoderCapture);
+        }
     }
 }

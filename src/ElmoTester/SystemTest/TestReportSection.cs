@@ -99,6 +99,10 @@ namespace AlraDex.ElmoTester.SystemTest
 
             if (_csvWriter != null)
                 _csvWriter.Close();
+            // Mend: the .js rows still held back by the 5-s batching are written and the file closed;
+            // before, they were lost.
+            if (_jsWriter != null)
+                WriteNextJsChunk(true);
             // Once finished, ToHtml no longer rewrites the images.
             _isFinished = true;
         }
@@ -246,7 +250,7 @@ namespace AlraDex.ElmoTester.SystemTest
             if (_csvWriter != null)
                 _csvWriter.Close();
             if (_jsWriter != null)
-                _jsWriter.Close();
+                WriteNextJsChunk(true);
 
             var commandNameFileSafe = PathUtil.CreateValidFilename(commandName, " ");
             // The counter prefix keeps file names distinct and in order when the same command name
@@ -299,12 +303,11 @@ namespace AlraDex.ElmoTester.SystemTest
             }
         }
 
-        void WriteNextJsChunk()
+        void WriteNextJsChunk(bool lastChunk = false)
         {
             // Rows are batched and appended at most once every 5 seconds; rows added in between
-            // wait in _jsNextChunk, so up to about 5 seconds of the latest rows are not yet in the
-            // .js file.
-            if (_jsTimeSinceLastChunkWritten.ElapsedMilliseconds < 5000)
+            // wait in _jsNextChunk until the next chunk, or the last one, which closes the file.
+            if (!lastChunk && _jsTimeSinceLastChunkWritten.ElapsedMilliseconds < 5000)
                 return;
 
             // The file always ends with the three characters "]);", so stepping back three bytes
@@ -316,6 +319,11 @@ namespace AlraDex.ElmoTester.SystemTest
             // Start a fresh buffer so rows already written are not appended a second time.
             _jsNextChunk = new StringBuilder();
             _jsTimeSinceLastChunkWritten = Stopwatch.StartNew();
+            if (lastChunk)
+            {
+                _jsWriter.Close();
+                _jsWriter = null;
+            }
         }
         #endregion
     }
