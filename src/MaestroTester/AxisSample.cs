@@ -1,11 +1,6 @@
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Net;
-using System.Windows.Forms;
-
 namespace AlraDex.MaestroTester
 {
+    /// <summary>One axis of a DataSample.</summary>
     public class AxisSample
     {
         public double PosDegs { get; set; }

@@ -1,13 +1,13 @@
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Net;
-using System.Windows.Forms;
+using PWLib.Forms;
 
 namespace AlraDex.MaestroTester
 {
-    public class CustomBulkGetForm : System.Windows.Forms.Form
+    /// <summary>Created once by the Maestro tester; closing it hides it.</summary>
+    public class CustomBulkGetForm : SingleInstanceForm
     {
-        public CustomBulkGetForm(MaestroTesterForm owner) { Text = "CustomBulkGetForm"; }
+        public CustomBulkGetForm(MaestroTesterForm owner)
+        {
+            Text = "Custom Bulk Get";
+        }
     }
 }

@@ -1,13 +1,12 @@
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Net;
 using System.Windows.Forms;
 
 namespace AlraDex.MaestroTester
 {
-    public class MaestroExecForm : System.Windows.Forms.Form
+    public class MaestroExecForm : Form
     {
-        public MaestroExecForm(MaestroTesterForm owner) { Text = "MaestroExecForm"; }
+        public MaestroExecForm(MaestroTesterForm owner)
+        {
+            Text = "Run Commands";
+        }
     }
 }

@@ -1,14 +1,13 @@
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Net;
 using System.Windows.Forms;
 using ElmoMotionControl.GMAS.EASComponents.MMCLibDotNET;
 
 namespace AlraDex.MaestroTester
 {
-    public class MaestroGetParameterForm : System.Windows.Forms.Form
+    public class MaestroGetParameterForm : Form
     {
-        public MaestroGetParameterForm(MMCNode node) { Text = "MaestroGetParameterForm"; }
+        public MaestroGetParameterForm(MMCNode node)
+        {
+            Text = "Get Parameters";
+        }
     }
 }

@@ -349,9 +349,9 @@ namespace AlraDex.MaestroTester
       return counts / countsPerRev * 360.0;
     }
     /// <summary>
-    /// The result is rounded to whole counts. When ReadMoveParams and UpdateMoveUnits pass 1
-    /// degree, they get whole counts per degree. Example: 4096 counts/rev gives 11.378, which
-    /// rounds to 11.
+    /// The result is rounded to whole counts, so it is no per-degree scale: 4096 counts/rev gives
+    /// 11.378 counts per degree, which rounds to 11 (a 90 degree goto went to 87 degrees).
+    /// ReadMoveParams and UpdateMoveUnits use 1 / CountsToDegs(axis, 1.0) instead.
     /// </summary>
     int DegsToCounts(int axis, double degs)
     {
@@ -584,7 +584,7 @@ namespace AlraDex.MaestroTester
     }
     /// <summary>
     /// Besides returning the target position, this writes velocity, acceleration, deceleration,
-    /// direction and jerk onto the selected axis. In degrees mode every value is scaled by whole
+    /// direction and jerk onto the selected axis. In degrees mode every value is scaled by the
     /// counts per degree. In counts mode the scale is 1, so the position is always returned in
     /// counts.
     /// </summary>
@@ -593,7 +593,7 @@ namespace AlraDex.MaestroTester
       double mult = 1;
       if (radioDegs.Checked)
       {
-        mult = DegsToCounts(SelectedAxisIndex, 1.0);
+        mult = 1 / CountsToDegs(SelectedAxisIndex, 1.0);
       }
 
       SelectedAxis.Velocity = (double)(mult * (double)numericVelocity.Value);
@@ -1024,7 +1024,7 @@ namespace AlraDex.MaestroTester
     /// </summary>
     void UpdateMoveUnits()
     {
-      double toCounts = DegsToCounts(SelectedAxisIndex, 1.0);
+      double toCounts = 1 / CountsToDegs(SelectedAxisIndex, 1.0);
       int dp;
       if (radioCounts.Checked)
       {

@@ -1,13 +1,13 @@
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Net;
-using System.Windows.Forms;
+using PWLib.Forms;
 
 namespace AlraDex.MaestroTester
 {
-    public class ModbusForm : System.Windows.Forms.Form
+    /// <summary>Created once by the Maestro tester; closing it hides it.</summary>
+    public class ModbusForm : SingleInstanceForm
     {
-        public ModbusForm(MaestroTesterForm owner) { Text = "ModbusForm"; }
+        public ModbusForm(MaestroTesterForm owner)
+        {
+            Text = "Modbus";
+        }
     }
 }

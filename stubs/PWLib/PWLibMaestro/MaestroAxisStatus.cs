@@ -1,12 +1,9 @@
 // Replacement for the library type PWLibMaestro.MaestroAxisStatus: written from its callers in this program.
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Net;
-using System.Windows.Forms;
+using ElmoMotionControl.GMAS.EASComponents.MMCLibDotNET;
 
 namespace PWLibMaestro
 {
+    /// <summary>One axis of a bulk status. Inputs 1 and 2 are bits 16 and 17 of DigitalInputs.</summary>
     public class MaestroAxisStatus
     {
         public int PosCounts { get; set; }
@@ -15,18 +12,18 @@ namespace PWLibMaestro
         public int VelCountsPerSec { get; set; }
         public int TargetVelCountsPerSec { get; set; }
         public int Torque { get; set; }
-        public bool Input1 { get; set; }
-        public bool Input2 { get; set; }
+        public uint DigitalInputs { get; set; }
+        public bool Input1 { get { return (DigitalInputs & 0x10000) != 0; } }
+        public bool Input2 { get { return (DigitalInputs & 0x20000) != 0; } }
         public bool IsMotorEnabled { get; set; }
-        public object AxisStatus { get; set; }
+        public uint AxisStatus { get; set; }
         public string AxisStatusString { get; set; }
-        public int DigitalInputs { get; set; }
-        public object MotionMode { get; set; }
-        public int StatusRegister { get; set; }
-        public object McsLimitRegister { get; set; }
-        public object LastEmergencyCode { get; set; }
-        public int ControlWord { get; set; }
-        public int StatusWord { get; set; }
-        public object AxisCommError { get; set; }
+        public OPM402 MotionMode { get; set; }
+        public uint StatusRegister { get; set; }
+        public uint McsLimitRegister { get; set; }
+        public ushort LastEmergencyCode { get; set; }
+        public ushort ControlWord { get; set; }
+        public ushort StatusWord { get; set; }
+        public int AxisCommError { get; set; }
     }
 }

@@ -1,10 +1,4 @@
 // Replacement for the library type PWLibMaestro.MaestroStatus: written from its callers in this program.
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Net;
-using System.Windows.Forms;
-
 namespace PWLibMaestro
 {
     public class MaestroStatus

@@ -1,14 +1,15 @@
 // Replacement for the library type ElmoMotionControl.GMAS.EASComponents.MMCLibDotNET.MMCNode: written from its callers in this program.
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Net;
-using System.Windows.Forms;
-
 namespace ElmoMotionControl.GMAS.EASComponents.MMCLibDotNET
 {
     public class MMCNode
     {
-        public MMCNode(string nodeName, int connectionHandle) { }
+        internal readonly string _name;
+        internal readonly int _handle;
+
+        public MMCNode(string nodeName, int connectionHandle)
+        {
+            _name = nodeName;
+            _handle = connectionHandle;
+        }
     }
 }

@@ -1,10 +1,4 @@
 // Replacement for the library type ElmoMotionControl.GMAS.EASComponents.MMCLibDotNET.MMC_BOOLEAN_PARAMETER_LIST_ENUM: written from its callers in this program.
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Net;
-using System.Windows.Forms;
-
 namespace ElmoMotionControl.GMAS.EASComponents.MMCLibDotNET
 {
     public enum MMC_BOOLEAN_PARAMETER_LIST_ENUM

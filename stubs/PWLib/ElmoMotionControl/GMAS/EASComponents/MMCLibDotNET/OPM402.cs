@@ -1,14 +1,9 @@
 // Replacement for the library type ElmoMotionControl.GMAS.EASComponents.MMCLibDotNET.OPM402: written from its callers in this program.
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Net;
-using System.Windows.Forms;
-
 namespace ElmoMotionControl.GMAS.EASComponents.MMCLibDotNET
 {
+    /// <summary>CiA-402 modes of operation.</summary>
     public enum OPM402
     {
-        None,
+        CYCLIC_SYNC_POSITION = 8,
     }
 }
