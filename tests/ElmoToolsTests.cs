@@ -253,6 +253,9 @@ namespace AlraDex.Tests
             double ca = _drive.Reg("CA[18]");
             _drive.SetReg("HF[2]", 0);
             _drive.SetReg("PX", ca * 170 / 360);
+            var warnings = ElmoToolsReflection.Get<ElmoWarningsForm>(form, "_warningsForm");
+            form.TryShowAnyWarnings();
+            Assert.Contains("Axis needs to be homed", warnings.WarningText);
             ElmoToolsReflection.Click(form, "buttonFindHome_Click");
             var homing = ElmoToolsReflection.Get<ElmoHomingForm>(form, "_homingForm");
             ElmoToolsReflection.RunUntil(() => !homing.IsSearching, () => ElmoToolsReflection.Call(homing, "StepSearch"), 20000);
@@ -261,6 +264,8 @@ namespace AlraDex.Tests
             Assert.Contains("Finished! Axis homed", log);
             Assert.Equal(1, _drive.Reg("HF[2]"));
             Assert.InRange(_drive.Reg("PX") * 360 / ca, 174, 176);
+            form.TryShowAnyWarnings();
+            Assert.DoesNotContain("homed", warnings.WarningText);
             homing.Hide();
             form.Dispose();
         }

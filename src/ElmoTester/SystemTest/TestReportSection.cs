@@ -99,8 +99,8 @@ namespace AlraDex.ElmoTester.SystemTest
 
             if (_csvWriter != null)
                 _csvWriter.Close();
-            // Mend: the .js rows still held back by the 5-s batching are written and the file closed;
-            // before, they were lost.
+            // The .js rows still held back by the 5-s batching are written and the file closed, so none
+            // are lost.
             if (_jsWriter != null)
                 WriteNextJsChunk(true);
             // Once finished, ToHtml no longer rewrites the images.
