@@ -13,8 +13,8 @@ namespace AlraDex.ElmoTester
     {
         TextBox _textIpAddress = new TextBox { Location = new Point(110, 12), Width = 150 };
         NumericUpDown _numericPort = new NumericUpDown { Location = new Point(110, 40), Width = 80, Maximum = 65535, Value = 5006 };
-        RadioButton _radioUdp = new RadioButton { Text = "UDP", Location = new Point(12, 70), AutoSize = true, Checked = true };
-        RadioButton _radioTcp = new RadioButton { Text = "TCP", Location = new Point(80, 70), AutoSize = true };
+        RadioButton _radioUdp = new RadioButton { Text = "UDP", Location = new Point(12, 70), Width = 70, Checked = true };
+        RadioButton _radioTcp = new RadioButton { Text = "TCP", Location = new Point(90, 70), Width = 70 };
         CheckBox _checkDisableDelayedAck = new CheckBox { Text = "TCP: disable delayed ACK", Location = new Point(12, 96), AutoSize = true };
         CheckBox _checkNoDelay = new CheckBox { Text = "TCP: no delay (Nagle off)", Location = new Point(12, 120), AutoSize = true, Checked = true };
         NumericUpDown _numericBundle = new NumericUpDown { Location = new Point(150, 148), Width = 60, Minimum = 1, Maximum = 99, Value = 99 };
