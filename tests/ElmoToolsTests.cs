@@ -225,7 +225,7 @@ namespace AlraDex.Tests
         }
 
         [Fact]
-        public void EncoderWindowsOffsetAndSetThePosition()
+        public void EncoderWindowsOffsetSetAndSaveAndLoadFlash()
         {
             ElmoCommSession elmo;
             var form = NewTester(out elmo);
@@ -242,6 +242,12 @@ namespace AlraDex.Tests
             var absolute = ElmoToolsReflection.Get<ElmoSetAbsoluteEncoderForm>(form, "_setAbsoluteEncoderForm");
             ElmoToolsReflection.Click(absolute, "buttonSet_Click");
             Assert.Equal(ca / 2, _drive.Reg("PX"), 0);
+
+            _drive.SetReg("TS", 100);
+            ElmoTesterUi.AnswerDialogs(() => ElmoToolsReflection.Click(absolute, "buttonSaveToFlash_Click"), ElmoTesterUi.Press("OK"), ElmoTesterUi.Press("OK"));
+            _drive.SetReg("TS", 5);
+            ElmoTesterUi.AnswerDialogs(() => ElmoToolsReflection.Click(absolute, "buttonLoadFromFlash_Click"), ElmoTesterUi.Press("OK"), ElmoTesterUi.Press("OK"));
+            Assert.Equal(100, _drive.Reg("TS"));
             form.Dispose();
         }
 
