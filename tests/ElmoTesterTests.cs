@@ -20,6 +20,22 @@ using Xunit;
 
 namespace AlraDex.Tests
 {
+    /// <summary>The drive stand-in's registers, read and written under its lock as its own threads do.</summary>
+    static class ElmoDriveSimRegisters
+    {
+        public static double ReadReg(this ElmoDriveSim sim, string name)
+        {
+            lock (sim.Sync)
+                return sim.GetReg(name);
+        }
+
+        public static void WriteReg(this ElmoDriveSim sim, string name, double value)
+        {
+            lock (sim.Sync)
+                sim.SetReg(name, value);
+        }
+    }
+
     /// <summary>The drive stand-in on a free loopback port, an Elmo Tester window, and the notifications raised.</summary>
     sealed class ElmoTesterRig : IDisposable
     {
@@ -101,18 +117,6 @@ namespace AlraDex.Tests
         {
             var row = Get<DataGridView>("dataGrid").Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == name);
             return Convert.ToString(row.Cells[1].Value);
-        }
-
-        public double Reg(string name)
-        {
-            lock (Sim.Sync)
-                return Sim.GetReg(name);
-        }
-
-        public void SetReg(string name, double value)
-        {
-            lock (Sim.Sync)
-                Sim.SetReg(name, value);
         }
 
         public void Dispose()
@@ -256,9 +260,9 @@ namespace AlraDex.Tests
                 var ex = Assert.Throws<InvalidOperationException>(() => elmo.GetInt("ZZ"));
                 Assert.Contains("error 2", ex.Message);
                 Assert.Throws<InvalidOperationException>(() => elmo.SendCommand("BG"));
-                rig.SetReg("STO[2]", 0);
+                rig.Sim.WriteReg("STO[2]", 0);
                 Assert.Throws<InvalidOperationException>(() => elmo.SetValue("MO", 1));
-                Assert.Equal(0, rig.Reg("MO"));
+                Assert.Equal(0, rig.Sim.ReadReg("MO"));
                 elmo.Disconnect();
             }
         }
@@ -390,7 +394,7 @@ namespace AlraDex.Tests
                 rig.Get<CheckBox>("checkBoxAutoDetectSerialPorts").Checked = false;
                 rig.Get<ToolStripMenuItem>("fixNativeUSBPortCommunicationToolStripMenuItem").Checked = true;
                 rig.Get<ucComPortSelector>("comPortSelectorAxis1").SelectedPort = pty;
-                rig.SetReg("FF[1]", 3);
+                rig.Sim.WriteReg("FF[1]", 3);
                 rig.Call("buttonConnectAxis1_Click");
                 Assert.True(rig.Elmo.IsConnected);
                 Assert.Equal(Color.Lime, rig.Get<Button>("buttonConnectAxis1").BackColor);
@@ -401,7 +405,7 @@ namespace AlraDex.Tests
                 Assert.Equal(Color.Red, warnings.WarningColor);
                 Assert.Contains("should be 100 for the Altitude axis", warnings.WarningText);
                 Assert.Contains("FF[1]", warnings.WarningText);
-                Assert.Equal(0, rig.Reg("FF[1]"));
+                Assert.Equal(0, rig.Sim.ReadReg("FF[1]"));
                 rig.Tick();
                 Assert.Equal("0.00000", rig.Row("Position (degs)"));
             }
@@ -441,19 +445,19 @@ namespace AlraDex.Tests
                 rig.Connect();
                 rig.Call("buttonMotorOn_Click");
                 rig.Call("buttonMovePositive_MouseDown");
-                Assert.True(ElmoTesterUi.WaitFor(() => rig.Reg("VX") > 0, null));
+                Assert.True(ElmoTesterUi.WaitFor(() => rig.Sim.ReadReg("VX") > 0, null));
                 rig.Call("buttonMovePositive_MouseUp");
-                Assert.True(ElmoTesterUi.WaitFor(() => rig.Reg("VX") == 0, null));
+                Assert.True(ElmoTesterUi.WaitFor(() => rig.Sim.ReadReg("VX") == 0, null));
 
                 rig.Get<CheckBox>("checkBoxSticky").Checked = true;
                 rig.Call("buttonMoveNegative_MouseDown");
                 rig.Call("buttonMoveNegative_MouseUp");
                 Thread.Sleep(300);
                 rig.Tick();
-                Assert.True(rig.Reg("VX") < 0);
+                Assert.True(rig.Sim.ReadReg("VX") < 0);
                 Assert.StartsWith("-", rig.Row("Velocity (degs/sec)"));
                 rig.Call("buttonStop_Click");
-                Assert.True(ElmoTesterUi.WaitFor(() => rig.Reg("VX") == 0, null));
+                Assert.True(ElmoTesterUi.WaitFor(() => rig.Sim.ReadReg("VX") == 0, null));
                 Assert.Empty(rig.Notes);
             }
         }
@@ -479,8 +483,8 @@ namespace AlraDex.Tests
             using (var rig = new ElmoTesterRig())
             {
                 rig.Connect();
-                rig.SetReg("STO[1]", 0);
-                rig.SetReg("OV[62]", 2);
+                rig.Sim.WriteReg("STO[1]", 0);
+                rig.Sim.WriteReg("OV[62]", 2);
                 rig.Tick();
                 rig.Tick();
                 rig.Call("buttonMotorOn_Click");
@@ -491,8 +495,8 @@ namespace AlraDex.Tests
                 Assert.Contains("error " + ElmoDriveSim.ErrStoLow, rig.Notes[2]);
                 Assert.True(rig.Get<Form>("_notificationForm").Visible);
 
-                rig.SetReg("STO[1]", 1);
-                rig.SetReg("MF", 4);
+                rig.Sim.WriteReg("STO[1]", 1);
+                rig.Sim.WriteReg("MF", 4);
                 rig.Tick();
                 rig.Tick();
                 Assert.Equal(4, rig.Notes.Count);
@@ -512,12 +516,12 @@ namespace AlraDex.Tests
                 for (int i = 0; i < modes.Length; i++)
                 {
                     rig.Call(modes[i]);
-                    Assert.Equal(i, rig.Reg("UI[1]"));
+                    Assert.Equal(i, rig.Sim.ReadReg("UI[1]"));
                 }
                 rig.Call("eddyBrakeOnToolStripMenuItem_Click");
-                Assert.Equal(99999999, rig.Reg("VH[1]"));
+                Assert.Equal(99999999, rig.Sim.ReadReg("VH[1]"));
                 rig.Call("eddyBrakeOffToolStripMenuItem_Click");
-                Assert.Equal(0, rig.Reg("VH[1]"));
+                Assert.Equal(0, rig.Sim.ReadReg("VH[1]"));
                 rig.Call("startUserProgramToolStripMenuItem_Click");
                 rig.Tick();
                 Assert.Equal("True", rig.Row("User program running"));
@@ -559,14 +563,14 @@ namespace AlraDex.Tests
                 rig.Call("buttonMotorOn_Click");
                 ElmoTesterUi.AnswerDialogs(() => rig.Call("SetTSValueToolStripMenuItem_Click"),
                     ElmoTesterUi.Type("100"), ElmoTesterUi.Press("Yes"));
-                Assert.Equal(100, rig.Reg("TS"));
-                Assert.Equal(1, rig.Reg("MO"));
-                rig.SetReg("TS", 5);
+                Assert.Equal(100, rig.Sim.ReadReg("TS"));
+                Assert.Equal(1, rig.Sim.ReadReg("MO"));
+                rig.Sim.WriteReg("TS", 5);
                 rig.Sim.Handle("LD");
-                Assert.Equal(100, rig.Reg("TS"));
+                Assert.Equal(100, rig.Sim.ReadReg("TS"));
 
                 ElmoTesterUi.AnswerDialogs(() => rig.Call("SetTSValueToolStripMenuItem_Click"), ElmoTesterUi.Press("Cancel"));
-                Assert.Equal(100, rig.Reg("TS"));
+                Assert.Equal(100, rig.Sim.ReadReg("TS"));
             }
         }
 

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -25,27 +23,11 @@ namespace AlraDex.Tests
     public class ElmoToolsDriveFixture : IDisposable
     {
         public ElmoDriveSim Sim = new ElmoDriveSim();
-        public int Port;
+        public int Port = ElmoTesterRig.FreePort();
 
         public ElmoToolsDriveFixture()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            Port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
             Sim.Start(Port);
-        }
-
-        public double Reg(string name)
-        {
-            lock (Sim.Sync)
-                return Sim.GetReg(name);
-        }
-
-        public void SetReg(string name, double value)
-        {
-            lock (Sim.Sync)
-                Sim.SetReg(name, value);
         }
 
         public void Dispose()
@@ -143,7 +125,7 @@ namespace AlraDex.Tests
         {
             ElmoCommSession elmo;
             var form = NewTester(out elmo);
-            _drive.SetReg("PX", 0.25 * _drive.Reg("CA[18]"));
+            _drive.Sim.WriteReg("PX", 0.25 * _drive.Sim.ReadReg("CA[18]"));
             ElmoToolsReflection.Click(form, "timerRefresh_Tick");
             var unwind = ElmoToolsReflection.Get<ElmoUnwindEncoderForm>(form, "_unwindEncoderForm");
             Assert.Contains("Position: 90.0000 degs", ElmoToolsReflection.Get<Label>(unwind, "_label").Text);
@@ -229,25 +211,25 @@ namespace AlraDex.Tests
         {
             ElmoCommSession elmo;
             var form = NewTester(out elmo);
-            double ca = _drive.Reg("CA[18]");
+            double ca = _drive.Sim.ReadReg("CA[18]");
             var offset = ElmoToolsReflection.Get<ElmoEncoderOffsetForm>(form, "_offsetEncoderForm");
             ElmoToolsReflection.Get<PWLib.UserControls.ucDoubleUpDown>(offset, "numericSetPosDegs").DoubleValue = 45;
             ElmoToolsReflection.Click(offset, "buttonSetEncoder_Click");
-            Assert.Equal(ca / 8, _drive.Reg("PX"), 0);
+            Assert.Equal(ca / 8, _drive.Sim.ReadReg("PX"), 0);
             ElmoToolsReflection.Get<ComboBox>(offset, "comboBoxOffsetValue").Text = "90";
             ElmoToolsReflection.Click(offset, "buttonOffsetNegative_Click");
-            Assert.Equal(-ca / 8, _drive.Reg("PX"), 0);
+            Assert.Equal(-ca / 8, _drive.Sim.ReadReg("PX"), 0);
             Assert.Contains("Offset encoder by -90 degs", ElmoToolsReflection.Get<TextBox>(offset, "textBoxLog").Text);
 
             var absolute = ElmoToolsReflection.Get<ElmoSetAbsoluteEncoderForm>(form, "_setAbsoluteEncoderForm");
             ElmoToolsReflection.Click(absolute, "buttonSet_Click");
-            Assert.Equal(ca / 2, _drive.Reg("PX"), 0);
+            Assert.Equal(ca / 2, _drive.Sim.ReadReg("PX"), 0);
 
-            _drive.SetReg("TS", 100);
+            _drive.Sim.WriteReg("TS", 100);
             ElmoTesterUi.AnswerDialogs(() => ElmoToolsReflection.Click(absolute, "buttonSaveToFlash_Click"), ElmoTesterUi.Press("OK"), ElmoTesterUi.Press("OK"));
-            _drive.SetReg("TS", 5);
+            _drive.Sim.WriteReg("TS", 5);
             ElmoTesterUi.AnswerDialogs(() => ElmoToolsReflection.Click(absolute, "buttonLoadFromFlash_Click"), ElmoTesterUi.Press("OK"), ElmoTesterUi.Press("OK"));
-            Assert.Equal(100, _drive.Reg("TS"));
+            Assert.Equal(100, _drive.Sim.ReadReg("TS"));
             form.Dispose();
         }
 
@@ -256,9 +238,9 @@ namespace AlraDex.Tests
         {
             ElmoCommSession elmo;
             var form = NewTester(out elmo);
-            double ca = _drive.Reg("CA[18]");
-            _drive.SetReg("HF[2]", 0);
-            _drive.SetReg("PX", ca * 170 / 360);
+            double ca = _drive.Sim.ReadReg("CA[18]");
+            _drive.Sim.WriteReg("HF[2]", 0);
+            _drive.Sim.WriteReg("PX", ca * 170 / 360);
             var warnings = ElmoToolsReflection.Get<ElmoWarningsForm>(form, "_warningsForm");
             form.TryShowAnyWarnings();
             Assert.Contains("Axis needs to be homed", warnings.WarningText);
@@ -268,8 +250,8 @@ namespace AlraDex.Tests
             string log = ElmoToolsReflection.Get<TextBox>(homing, "_textLog").Text;
             Assert.Contains("Home sensor = False; Move direction: 1", log);
             Assert.Contains("Finished! Axis homed", log);
-            Assert.Equal(1, _drive.Reg("HF[2]"));
-            Assert.InRange(_drive.Reg("PX") * 360 / ca, 174, 176);
+            Assert.Equal(1, _drive.Sim.ReadReg("HF[2]"));
+            Assert.InRange(_drive.Sim.ReadReg("PX") * 360 / ca, 174, 176);
             form.TryShowAnyWarnings();
             Assert.DoesNotContain("homed", warnings.WarningText);
             homing.Hide();
