@@ -348,15 +348,6 @@ namespace AlraDex.MaestroTester
       }
       return counts / countsPerRev * 360.0;
     }
-    /// <summary>
-    /// The result is rounded to whole counts, so it is no per-degree scale: 4096 counts/rev gives
-    /// 11.378 counts per degree, which rounds to 11 (a 90 degree goto went to 87 degrees).
-    /// ReadMoveParams and UpdateMoveUnits use 1 / CountsToDegs(axis, 1.0) instead.
-    /// </summary>
-    int DegsToCounts(int axis, double degs)
-    {
-      return MathUtil.RoundInt(degs / 360.0 * _countsPerRev[axis]);
-    }
     void buttonDisconnect_Click(object sender, EventArgs e)
     {
       Log(String.Format("Disconnecting from handle {0}", _maestroHandle));
