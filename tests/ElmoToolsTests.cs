@@ -296,7 +296,76 @@ namespace AlraDex.Tests
             string js = File.ReadAllText(Path.Combine(tester.Report.BasePath, "Test001 Spin", "002 wait 0.3.js"));
             Assert.True(js.Split('\n').Length > 5, js);
             Assert.EndsWith("]);", js.TrimEnd());
+            // Run while disconnected makes no report folder and keeps the last report
+            elmo.Disconnect();
+            var last = tester.Report;
+            ElmoToolsReflection.Click(check, "buttonRun_Click");
+            Assert.Same(last, tester.Report);
+            Assert.Single(Directory.GetDirectories(check.ReportFolder));
             Directory.Delete(check.ReportFolder, true);
+            form.Dispose();
+        }
+
+        [Fact]
+        public void CommandWindowShowsTheAnswerTheRefusalOrTheLinkError()
+        {
+            ElmoCommSession elmo;
+            var form = NewTester(out elmo);
+            ElmoToolsReflection.Get<ToolStripMenuItem>(form, "commandWindowToolStripMenuItem").PerformClick();
+            var command = LastOpen<ElmoCommandForm>();
+            var terminal = ElmoToolsReflection.Get<PWLib.UserControls.ucTextTerminal>(command, "_terminal");
+            foreach (string line in new[] { "CA[18]", "FOO", "UM=5" })
+                ElmoToolsReflection.Call(command, "terminal_CommandEntered", terminal, new PWLib.UserControls.CommandEnteredEventArgs { Command = line });
+            elmo.Disconnect();
+            ElmoToolsReflection.Call(command, "terminal_CommandEntered", terminal, new PWLib.UserControls.CommandEnteredEventArgs { Command = "PX" });
+            Assert.Equal(new[] { "32000000", "ERROR: The drive refused 'FOO' (error 2)", "", "ERROR: Not connected to the drive", "" },
+                ElmoToolsReflection.Get<TextBox>(terminal, "_output").Lines);
+            command.Close();
+            form.Dispose();
+        }
+
+        [Fact]
+        public void MovementControlWindowGoesToTheTargetAndStops()
+        {
+            ElmoCommSession elmo;
+            var form = NewTester(out elmo);
+            double ca = _drive.Sim.ReadReg("CA[18]");
+            _drive.Sim.WriteReg("PX", 0);
+            ElmoToolsReflection.Click(form, "buttonNewMoveControlWindow_Click");
+            var move = LastOpen<ElmoGotoForm>();
+            ElmoToolsReflection.Get<PWLib.UserControls.ucDoubleUpDown>(move, "_numericVel").DoubleValue = 3600;
+            ElmoToolsReflection.Get<PWLib.UserControls.ucDoubleUpDown>(move, "_numericAcc").DoubleValue = 3600;
+            ElmoToolsReflection.Get<PWLib.UserControls.ucDoubleUpDown>(move, "_numericTarget").DoubleValue = 90;
+            ElmoToolsReflection.Click(move, "buttonGoto_Click");
+            Assert.Equal(ca / 4, _drive.Sim.ReadReg("PA"));
+            ElmoToolsReflection.RunUntil(() => _drive.Sim.ReadReg("PX") == ca / 4, () => { }, 3000);
+            Assert.Equal(ca / 4, _drive.Sim.ReadReg("PX"));
+
+            ElmoToolsReflection.Get<PWLib.UserControls.ucDoubleUpDown>(move, "_numericVel").DoubleValue = 10;
+            ElmoToolsReflection.Get<PWLib.UserControls.ucDoubleUpDown>(move, "_numericTarget").DoubleValue = -90;
+            ElmoToolsReflection.Click(move, "buttonGoto_Click");
+            Thread.Sleep(200);
+            ElmoToolsReflection.Click(move, "buttonStop_Click");
+            ElmoToolsReflection.RunUntil(() => elmo.GetInt("VX") == 0, () => { }, 3000);
+            Assert.InRange(_drive.Sim.ReadReg("PX") * 360 / ca, 85, 90);
+            move.Close();
+            form.Dispose();
+        }
+
+        [Fact]
+        public void MotorFaultWindowListsTheFaultsOfMFWhileShown()
+        {
+            ElmoCommSession elmo;
+            var form = NewTester(out elmo);
+            ElmoToolsReflection.Get<ToolStripMenuItem>(form, "motorFaultInfoToolStripMenuItem").PerformClick();
+            var faults = ElmoToolsReflection.Get<ElmoMotorFaultForm>(form, "_motorFaultForm");
+            Assert.True(ElmoToolsReflection.Get<System.Windows.Forms.Timer>(faults, "_timer").Enabled);
+            _drive.Sim.WriteReg("MF", 4);
+            ElmoToolsReflection.Click(faults, "timer_Tick");
+            Assert.Contains(string.Join(Environment.NewLine, ElmoDriveFault.GetDescriptions(4)), ElmoToolsReflection.Get<TextBox>(faults, "_textFaults").Text);
+            faults.Close();
+            Assert.False(ElmoToolsReflection.Get<System.Windows.Forms.Timer>(faults, "_timer").Enabled);
+            _drive.Sim.WriteReg("MF", 0);
             form.Dispose();
         }
     }
