@@ -123,8 +123,14 @@ namespace AlraDex.ElmoTester
                 _elmo.SendReceiveThrow();
                 double now = _time.Elapsed.TotalSeconds;
                 double x = xReq == null ? now : xReq.ResponseAsDouble;
+                // A refused expression gets no point (none at all when X is refused)
+                var refused = new[] { xReq }.Concat(yReqs).FirstOrDefault(r => r != null && r.HasError);
                 for (int i = 0; i < _lines.Length; i++)
                 {
+                    if (yReqs[i].HasError || (xReq != null && xReq.HasError))
+                    {
+                        continue;
+                    }
                     var points = (PointPairList)_lines[i].Points;
                     // Z holds the time of the point, for Last10Sec
                     points.Add(new PointPair(x, yReqs[i].ResponseAsDouble, now));
@@ -133,7 +139,8 @@ namespace AlraDex.ElmoTester
                         points.RemoveAt(0);
                     }
                 }
-                _labelStatus.Text = ShowY1Rms && _lines.Length > 0 ? string.Format("Y1 RMS: {0:G6}", Rms(_lines[0].Points)) : "";
+                _labelStatus.Text = refused != null ? string.Format("The drive refused '{0}' (error {1})", refused.Command, refused.ErrorCode)
+                    : ShowY1Rms && _lines.Length > 0 ? string.Format("Y1 RMS: {0:G6}", Rms(_lines[0].Points)) : "";
                 _graph.AxisChange();
                 _graph.Invalidate();
             }
