@@ -14,7 +14,7 @@ namespace AlraDex.ElmoTester
     public class ElmoSystemCheckForm : SingleInstanceForm
     {
         SystemTester _tester;
-        TextBox _textScript = new TextBox() { Multiline = true, Dock = DockStyle.Top, Height = 120, ScrollBars = ScrollBars.Vertical,
+        TextBox _textScript = new TextBox() { Multiline = true, AcceptsReturn = true, Dock = DockStyle.Top, Height = 120, ScrollBars = ScrollBars.Vertical,
             Text = "test Spin\r\nwait 2\r\nlogtemp" };
         TextBox _textLog = new TextBox() { Multiline = true, Dock = DockStyle.Fill, ReadOnly = true, ScrollBars = ScrollBars.Vertical };
         Button _buttonRun = new Button() { Text = "Run" };
@@ -36,7 +36,7 @@ namespace AlraDex.ElmoTester
             Controls.Add(_textScript);
             _buttonRun.Click += buttonRun_Click;
             _buttonStop.Click += (s, e) => { _timer.Stop(); if (_tester.IsRunning) { _tester.Stop(); Log("Stopped"); } };
-            _buttonOpenReport.Click += (s, e) => { if (_tester.Report != null) Process.Start(_tester.Report.HtmlPath); };
+            _buttonOpenReport.Click += buttonOpenReport_Click;
             _timer.Tick += timer_Tick;
         }
 
@@ -63,6 +63,26 @@ namespace AlraDex.ElmoTester
             catch (Exception ex)
             {
                 Log(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Hands report.html to the desktop's browser (through xdg-open where the OS is not Windows)
+        /// </summary>
+        void buttonOpenReport_Click(object sender, EventArgs e)
+        {
+            if (_tester.Report == null)
+                return;
+            try
+            {
+                if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                    Process.Start(_tester.Report.HtmlPath);
+                else
+                    Process.Start(new ProcessStartInfo("xdg-open", "\"" + _tester.Report.HtmlPath + "\"") { UseShellExecute = false });
+            }
+            catch (Exception ex)
+            {
+                Log("Unable to open the report: " + ex.Message);
             }
         }
 

@@ -86,10 +86,10 @@ namespace AlraDex.ElmoTester.SystemTest
         public void Start(string script, string reportPath)
         {
             _commands = Parse(script);
+            _countsPerRev = Elmo.GetInt("CA[18]");
             Report = new TestReport(reportPath);
             _section = null;
             _nextCommand = 0;
-            _countsPerRev = Elmo.GetInt("CA[18]");
             BeginNextCommand();
         }
 
