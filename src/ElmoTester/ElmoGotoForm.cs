@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using PWLib;
 using PWLib.Hardware.Elmo;
-using PWLib.Maths;
 using PWLib.UserControls;
 using Label = System.Windows.Forms.Label;
 
@@ -10,7 +9,7 @@ namespace AlraDex.ElmoTester
 {
     /// <summary>
     /// "New movement control window": moves the axis to a target in degs with its own velocity and
-    /// acceleration, as the main window's Goto does, and stops it.
+    /// acceleration through the main window's Goto, and stops it.
     /// </summary>
     public class ElmoGotoForm : Form
     {
@@ -38,25 +37,7 @@ namespace AlraDex.ElmoTester
 
         void buttonGoto_Click(object sender, EventArgs e)
         {
-            int countsPerRev = AxisCountsPerRevGetter();
-            int velCounts = MathUtil.RoundInt(_numericVel.DoubleValue / 360 * countsPerRev);
-            int accelCounts = MathUtil.RoundInt(_numericAcc.DoubleValue / 360 * countsPerRev);
-            int targetCounts = MathUtil.RoundInt(_numericTarget.DoubleValue / 360.0 * countsPerRev);
-            _elmo.ClearRequests();
-            _elmo.AddSetValueRequest("AC", accelCounts);
-            _elmo.AddSetValueRequest("DC", accelCounts);
-            _elmo.AddSetValueRequest("SD", accelCounts);
-            _elmo.AddSetValueRequest("SP", velCounts);
-            _elmo.AddSetValueRequest("PA", targetCounts);
-            _elmo.AddCommandRequest("BG");
-            try
-            {
-                _elmo.SendReceiveThrow();
-            }
-            catch (Exception ex)
-            {
-                Notification.Error(ex.Message, exception: ex);
-            }
+            ElmoTesterForm.Goto(_elmo, AxisCountsPerRevGetter(), _numericVel.DoubleValue, _numericAcc.DoubleValue, _numericTarget.DoubleValue);
         }
 
         void buttonStop_Click(object sender, EventArgs e)

@@ -1083,19 +1083,28 @@ namespace AlraDex.ElmoTester
         /// </summary>
         private void buttonGoto_Click(object sender, EventArgs e)
         {
-            int velCounts = MathUtil.RoundInt(numericJogVelocityDegsPerSec.DoubleValue / 360 * _axisCountsPerRev);
-            int accelCounts = MathUtil.RoundInt(numericJogAccelDegsPerSecSqr.DoubleValue / 360 * _axisCountsPerRev);
-            int targetCounts = MathUtil.RoundInt(numericGotoTargetDegs.DoubleValue / 360.0 * _axisCountsPerRev);
-            _elmo.ClearRequests();
-            _elmo.AddSetValueRequest("AC", accelCounts);
-            _elmo.AddSetValueRequest("DC", accelCounts);
-            _elmo.AddSetValueRequest("SD", accelCounts);
-            _elmo.AddSetValueRequest("SP", velCounts);
-            _elmo.AddSetValueRequest("PA", targetCounts);
-            _elmo.AddCommandRequest("BG");
+            Goto(_elmo, _axisCountsPerRev, numericJogVelocityDegsPerSec.DoubleValue, numericJogAccelDegsPerSecSqr.DoubleValue,
+                numericGotoTargetDegs.DoubleValue);
+        }
+
+        /// <summary>
+        /// The Goto batch, also sent by the movement control window (ElmoGotoForm) with its own boxes.
+        /// </summary>
+        internal static void Goto(ElmoCommSession elmo, int axisCountsPerRev, double velDegsPerSec, double accelDegsPerSecSqr, double targetDegs)
+        {
+            int velCounts = MathUtil.RoundInt(velDegsPerSec / 360 * axisCountsPerRev);
+            int accelCounts = MathUtil.RoundInt(accelDegsPerSecSqr / 360 * axisCountsPerRev);
+            int targetCounts = MathUtil.RoundInt(targetDegs / 360.0 * axisCountsPerRev);
+            elmo.ClearRequests();
+            elmo.AddSetValueRequest("AC", accelCounts);
+            elmo.AddSetValueRequest("DC", accelCounts);
+            elmo.AddSetValueRequest("SD", accelCounts);
+            elmo.AddSetValueRequest("SP", velCounts);
+            elmo.AddSetValueRequest("PA", targetCounts);
+            elmo.AddCommandRequest("BG");
             try
             {
-                _elmo.SendReceiveThrow();
+                elmo.SendReceiveThrow();
             }
             catch (Exception ex)
             {
