@@ -124,10 +124,11 @@ namespace AlraDex.ElmoTester
                 double now = _time.Elapsed.TotalSeconds;
                 double x = xReq == null ? now : xReq.ResponseAsDouble;
                 // A refused expression gets no point (none at all when X is refused)
-                var refused = new[] { xReq }.Concat(yReqs).FirstOrDefault(r => r != null && r.HasError);
+                bool xRefused = xReq != null && xReq.HasError;
+                var refused = xRefused ? xReq : yReqs.FirstOrDefault(r => r.HasError);
                 for (int i = 0; i < _lines.Length; i++)
                 {
-                    if (yReqs[i].HasError || (xReq != null && xReq.HasError))
+                    if (xRefused || yReqs[i].HasError)
                     {
                         continue;
                     }
