@@ -176,13 +176,15 @@ namespace AlraDex.Tests
         }
 
         [Fact]
-        public void JogMovesUntilStopOrHalt()
+        public void JogMovesUntilStopAfterAReconnectOrHalt()
         {
             Connect();
             Click("buttonMotorOn");
             FastProfile();
             Click("buttonJogPositive");
             BulkUntil(() => int.Parse(Grid("Velocity (counts/sec)", 1)) > 0);
+            Click("buttonDisconnect");
+            Click("buttonConnect");
             Click("buttonStop");
             BulkUntil(() => Grid("Velocity (counts/sec)", 1) == "0");
 
@@ -262,6 +264,30 @@ namespace AlraDex.Tests
             Click("buttonElmoGet_Click");
             Assert.Contains("Send: HF[2], Result: 123", Log);
             Assert.Contains("for 100 loops", Log);
+        }
+
+        [Fact]
+        public void GetParamsReadsTheSelectedAxisAndTheTimeSyncNode()
+        {
+            Connect();
+            Click("buttonMotorOn");
+            FastProfile();
+            Set("numericGotoPos", 90);
+            Click("buttonGoto");
+            BulkUntil(() => Grid("Position (counts)", 1) == "1024");
+            Click("buttonGetParams");
+            Click("getParamsForTimeSyncToolStripMenuItem_Click");
+            var forms = Application.OpenForms.OfType<MaestroGetParameterForm>().ToList();
+            Func<int, string> get = i =>
+            {
+                typeof(MaestroGetParameterForm).GetMethod("buttonGet_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(forms[i], new object[] { null, EventArgs.Empty });
+                return forms[i].Controls.OfType<TextBox>().Single().Text;
+            };
+            Assert.Contains("USER_UNIT_POSITION[0] = 1024", get(0));
+            Assert.Contains("USER_UNIT_POSITION[0] = 0", get(1));
+            Click("buttonDisconnect");
+            Assert.Contains("Invalid connection handle", get(0));
+            forms.ForEach(f => f.Dispose());
         }
 
         [Fact]

@@ -11,5 +11,11 @@ namespace ElmoMotionControl.GMAS.EASComponents.MMCLibDotNET
             _name = nodeName;
             _handle = connectionHandle;
         }
+        /// <summary>USER_UNIT_POSITION is the position in counts; the other parameters read 0.</summary>
+        public double GetParameter(MMC_PARAMETER_LIST_ENUM parameter, int index)
+        {
+            double pos = MaestroSim.Axis(_handle, _name).Pos;
+            return parameter == MMC_PARAMETER_LIST_ENUM.USER_UNIT_POSITION ? pos : 0;
+        }
     }
 }

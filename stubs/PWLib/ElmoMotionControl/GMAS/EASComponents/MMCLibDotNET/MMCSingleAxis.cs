@@ -127,10 +127,6 @@ namespace ElmoMotionControl.GMAS.EASComponents.MMCLibDotNET
                 sim.Pos = value;
             }
         }
-        public double GetParameter(MMC_PARAMETER_LIST_ENUM parameter, int index)
-        {
-            return parameter == MMC_PARAMETER_LIST_ENUM.USER_UNIT_POSITION ? Sim.Pos : 0;
-        }
         /// <summary>The controller's sync clock in msec, wrapping at 65536.</summary>
         public ushort GetSyncTime()
         {

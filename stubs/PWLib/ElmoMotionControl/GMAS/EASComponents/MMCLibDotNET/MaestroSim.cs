@@ -137,7 +137,8 @@ namespace ElmoMotionControl.GMAS.EASComponents.MMCLibDotNET
             Target = target;
             TargetVel = velocity;
             Accel = accel;
-            Decel = decel;
+            // A call that brings no deceleration keeps the last one.
+            Decel = decel != 0 ? decel : Decel;
         }
         internal void PowerOff()
         {
