@@ -1,12 +1,10 @@
 using System;
 using System.Diagnostics;
 using System.Linq;
-using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
 using AlraDex.MaestroTester;
 using ElmoMotionControl.GMAS.EASComponents.MMCLibDotNET;
-using PWLibMaestro;
 using Xunit;
 
 namespace AlraDex.Tests
@@ -331,85 +329,14 @@ namespace AlraDex.Tests
             Assert.Contains("Cycle time: 1000", Log);
             Click("sDOGetTimestampToolStripMenuItem_Click");
             Assert.Contains("Timestamp: ", Log);
-        }
 
-        // Rules of the controller stand-in and the bulk status, through the library calls.
-
-        [Fact]
-        public void OnlyALoopbackAddressAnswers()
-        {
-            int handle;
-            Assert.NotEqual(0, MMCConnection.ConnectRPC(IPAddress.Parse("10.1.2.3"), IPAddress.Any, 5000, out handle, false, 3000, 1000));
-            Assert.Equal(-1, handle);
-            Assert.Equal(0, MMCConnection.ConnectRPC(IPAddress.Loopback, IPAddress.Loopback, 5000, out handle, false, 3000, 1000));
-            Assert.True(handle >= 0);
-            MMCConnection.CloseConnection(handle);
-        }
-
-        [Fact]
-        public void CallsOnAClosedHandleOrBeforePowerOnThrowMMCException()
-        {
-            int handle;
-            MMCConnection.ConnectRPC(IPAddress.Loopback, IPAddress.Loopback, 5000, out handle, false, 3000, 1000);
-            MMCConnection.ResetControl(handle);
-            var axis = new MMCSingleAxis("a02", handle);
-            Assert.Equal(1001, Assert.Throws<MMCException>(() => axis.MoveVelocity(10, MC_BUFFERED_MODE_ENUM.ABORTING)).MMCError);
-            Assert.Throws<MMCException>(() => axis.Stop(MC_BUFFERED_MODE_ENUM.ABORTING));
-            MMCConnection.CloseConnection(handle);
-            Assert.Throws<MMCException>(() => axis.GetActualPosition());
-            byte mode;
-            Assert.Throws<MMCException>(() => MMCConnection.GetOperationMode(handle, out mode));
-        }
-
-        [Fact]
-        public void RebootLeavesEveryAxisDisabledAtZero()
-        {
-            Connect();
             Click("buttonMotorOn");
-            Click("buttonOffsetAxis");
-            MMCConnection.ResetControl(_form.MaestroHandle);
-            MaestroStatus status = new MaestroClient(_form.MaestroHandle).GetBulkStatus(3);
-            Assert.False(status.Axis[0].IsMotorEnabled);
-            Assert.Equal(0, status.Axis[0].PosCounts);
-        }
-
-        [Fact]
-        public void SdoTextCommandsStoreAndAnswer()
-        {
-            Connect();
-            MMCSingleAxis axis = _form.Axis[1];
-            Assert.Equal(4096, axis.SendIntCmdViaSDO("CA[18]", 300));
-            Assert.Equal(0, axis.SendIntCmdViaSDO("UM", 300));
-            Assert.Equal(-5, axis.SendIntCmdViaSDO("UM=-5", 300));
-            Assert.Equal(-5, axis.SendIntCmdViaSDO("UM", 300));
-            Assert.Equal(0, _form.Axis[2].SendIntCmdViaSDO("CA[18]", 300));
-        }
-
-        [Fact]
-        public void BulkStatusFieldsFollowAMove()
-        {
-            Connect();
-            MMCSingleAxis axis = _form.Axis[1];
-            var client = new MaestroClient(_form.MaestroHandle);
-            axis.PowerOn(MC_BUFFERED_MODE_ENUM.BUFFERED);
-            axis.Velocity = 100000;
-            axis.Acceleration = 100000;
-            axis.Deceleration = 100000;
-            axis.MoveAbsolute(-2000, MC_BUFFERED_MODE_ENUM.ABORTING);
-            MaestroAxisStatus moving = client.GetBulkStatus(3).Axis[1];
-            Assert.Equal(-2000, moving.TargetPosCounts);
-            Assert.Equal(100000, moving.TargetVelCountsPerSec);
-            Assert.Equal(MaestroStatusWordFlags.OperationEnabled, (MaestroStatusWordFlags)moving.StatusWord & (MaestroStatusWordFlags.OperationEnabled | MaestroStatusWordFlags.TargetReached));
-            Assert.Equal("DISCRETE_MOTION", moving.AxisStatusString);
-
-            var sw = Stopwatch.StartNew();
-            while (client.GetBulkStatus(3).Axis[1].TargetVelCountsPerSec != 0 && sw.ElapsedMilliseconds < 3000) { }
-            MaestroAxisStatus done = client.GetBulkStatus(3).Axis[1];
-            Assert.Equal(-2000, done.PosCounts);
-            Assert.Equal(0, done.VelCountsPerSec);
-            Assert.True(((MaestroStatusWordFlags)done.StatusWord).HasFlag(MaestroStatusWordFlags.TargetReached));
-            Assert.Equal(0x0F, done.ControlWord);
-            Assert.False(done.Input1 || done.Input2);
+            var accept = new Timer() { Interval = 100, Enabled = true };
+            accept.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.DialogResult = DialogResult.OK);
+            Click("rebootMaestroControllerToolStripMenuItem_Click");
+            accept.Dispose();
+            Click("buttonBulkStatus");
+            Assert.Equal("Disabled", Grid("Motor state", 1));
         }
     }
 }

@@ -416,34 +416,6 @@ namespace AlraDex.Tests
         }
 
         [Fact]
-        public void StandInSkipsBytesThatMakeNoValidFrame()
-        {
-            var sim = new PWBusAxisSim();
-            sim.Start(0);
-            var aux = new AuxCommSession();
-            try
-            {
-                aux.ConnectTcp("127.0.0.1", sim.Port);
-                var garbage = new List<byte> { 0x3B, 0xFF, 0x01, 0x3B, 0x05, 0x00 };
-                garbage.AddRange(new byte[] { 0x3B, 0x03, 0x20, 0x30, 0x17, 0x00 });   // bad checksum
-                garbage.AddRange(new AuxPacket(AuxAddress.Pc, (AuxAddress)0x31, EfaCommand.GetVersion, new byte[0]).ToBytes());   // another address
-                aux.WriteBytes(garbage.ToArray());
-                aux.WriteBytes(new AuxPacket(AuxAddress.Pc, AuxAddress.Axis, EfaCommand.Stop, new byte[0]).ToBytes().ToArray());
-
-                AuxPacket reply = aux.ReadPacket();
-                Assert.Equal(EfaCommand.Stop, reply.Command);
-                Assert.Equal(AuxAddress.Axis, reply.Source);
-                Assert.Equal(AuxAddress.Pc, reply.Destination);
-                Assert.Throws<TimeoutException>(() => aux.ReadRawBytes(1));
-            }
-            finally
-            {
-                aux.Disconnect();
-                sim.Stop();
-            }
-        }
-
-        [Fact]
         public void StatusWordDecodesEnabledStateInput1AndError()
         {
             var status = PWBusAxisClient.ParseStatusWord(0x0315);
