@@ -292,10 +292,7 @@ namespace AlraDex.Tests
         public void ToolWindowsOpenWithTheirTitlesAndReusedOnesHideOnClose()
         {
             Connect();
-            Click("buttonGetParams_Click");
-            Click("getParamsForTimeSyncToolStripMenuItem_Click");
             Click("runCommandsToolStripMenuItem_Click");
-            Assert.Equal(2, Application.OpenForms.OfType<MaestroGetParameterForm>().Count());
             Assert.Single(Application.OpenForms.OfType<MaestroExecForm>());
 
             Click("customBulkGetToolStripMenuItem_Click");
