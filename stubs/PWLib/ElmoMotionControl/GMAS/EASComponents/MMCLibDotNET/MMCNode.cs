@@ -11,10 +11,15 @@ namespace ElmoMotionControl.GMAS.EASComponents.MMCLibDotNET
             _name = nodeName;
             _handle = connectionHandle;
         }
+        /// <summary>This node's state in the simulated controller; throws MMCException on a closed handle.</summary>
+        internal SimAxis Sim
+        {
+            get { return MaestroSim.Axis(_handle, _name); }
+        }
         /// <summary>USER_UNIT_POSITION is the position in counts; the other parameters read 0.</summary>
         public double GetParameter(MMC_PARAMETER_LIST_ENUM parameter, int index)
         {
-            double pos = MaestroSim.Axis(_handle, _name).Pos;
+            double pos = Sim.Pos;
             return parameter == MMC_PARAMETER_LIST_ENUM.USER_UNIT_POSITION ? pos : 0;
         }
     }

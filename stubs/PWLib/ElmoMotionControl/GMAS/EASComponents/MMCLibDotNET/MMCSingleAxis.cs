@@ -8,10 +8,6 @@ namespace ElmoMotionControl.GMAS.EASComponents.MMCLibDotNET
     {
         public MMCSingleAxis(string axisName, int connectionHandle) : base(axisName, connectionHandle) { }
 
-        SimAxis Sim
-        {
-            get { return MaestroSim.Axis(_handle, _name); }
-        }
         // The motion settings live on this object until a move hands them to the controller.
         public double Velocity { get; set; }
         public double Acceleration { get; set; }
