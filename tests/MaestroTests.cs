@@ -267,6 +267,7 @@ namespace AlraDex.Tests
         [Fact]
         public void GetParamsReadsTheSelectedAxisAndTheTimeSyncNode()
         {
+            Click("buttonGetParams");
             Connect();
             Click("buttonMotorOn");
             FastProfile();
@@ -281,10 +282,11 @@ namespace AlraDex.Tests
                 typeof(MaestroGetParameterForm).GetMethod("buttonGet_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(forms[i], new object[] { null, EventArgs.Empty });
                 return forms[i].Controls.OfType<TextBox>().Single().Text;
             };
-            Assert.Contains("USER_UNIT_POSITION[0] = 1024", get(0));
-            Assert.Contains("USER_UNIT_POSITION[0] = 0", get(1));
+            Assert.Contains("Object reference not set", get(0));
+            Assert.Contains("USER_UNIT_POSITION[0] = 1024", get(1));
+            Assert.Contains("USER_UNIT_POSITION[0] = 0", get(2));
             Click("buttonDisconnect");
-            Assert.Contains("Invalid connection handle", get(0));
+            Assert.Contains("Invalid connection handle", get(1));
             forms.ForEach(f => f.Dispose());
         }
 

@@ -5,7 +5,7 @@ using ElmoMotionControl.GMAS.EASComponents.MMCLibDotNET;
 namespace AlraDex.MaestroTester
 {
     /// <summary>Reads a parameter of the node it was given: Get writes "NAME[index] = value", or the
-    /// controller's error, to the window.</summary>
+    /// error, to the window.</summary>
     public class MaestroGetParameterForm : Form
     {
         readonly MMCNode _node;
@@ -39,7 +39,7 @@ namespace AlraDex.MaestroTester
                 double value = _node.GetParameter(parameter, index);
                 _textBoxResult.AppendText(String.Format("{0}[{1}] = {2}", parameter, index, value) + Environment.NewLine);
             }
-            catch (MMCException ex)
+            catch (Exception ex)
             {
                 _textBoxResult.AppendText(ex.Message + Environment.NewLine);
             }
