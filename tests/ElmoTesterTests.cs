@@ -324,7 +324,9 @@ namespace AlraDex.Tests
         {
             using (var rig = new ElmoTesterRig())
             {
+                rig.Call("pointXPSlewingToolStripMenuItem_Click");
                 rig.ConnectEthernet(udp, rig.Port);
+                Assert.Equal(32000000, rig.Get<PointXPSlewForm>("_pxpForm").AxisCountsPerRev);
                 Assert.Equal("20240017", rig.Row("Serial number"));
                 Assert.Contains("01.01.15.00", rig.Row("Firmware"));
                 Assert.Equal("32000000", rig.Row("Counts per rev"));
@@ -502,6 +504,13 @@ namespace AlraDex.Tests
                 Assert.Equal(4, rig.Notes.Count);
                 Assert.StartsWith("ERROR: MOTOR FAULT: fault bit 2", rig.Notes[3]);
                 Assert.Equal("True", rig.Row("Fault occurred"));
+
+                // a reconnect reports the fault still present
+                rig.Call("buttonDisconnect_Click");
+                rig.Connect();
+                rig.Tick();
+                Assert.Equal(5, rig.Notes.Count);
+                Assert.StartsWith("ERROR: MOTOR FAULT: fault bit 2", rig.Notes[4]);
             }
         }
 

@@ -190,17 +190,16 @@ namespace AlraDex.Tests
         }
 
         [Fact]
-        public void ArtificialDataWithItsDefaultsPeaksAt100HzInBothSpectra()
+        public void ArtificialDataAtHalfAMillisecondPeaksAt100HzInBothSpectra()
         {
             ElmoCommSession elmo;
             var form = NewTester(out elmo);
             var recorder = new ElmoRecorderForm(elmo);
-            // As "Generate artificial data..." builds it with the defaults (1 ms, 512 samples, 0, 100 Hz, 100)
-            var resp = new ElmoRecorderResponse(100, 10) { Values = new double[512] };
-            for (int i = 0; i < 512; i++)
-                resp.Values[i] = 100 * Math.Sin(i * 1 / 1000.0 * 100 * Math.PI * 2);
-            ElmoToolsReflection.Call(recorder, "PlotRecordedData", resp, null);
-            Assert.Contains("Peak frequency: 99.61 Hz", ElmoToolsReflection.Get<TextBox>(recorder, "textBoxData").Text);
+            ElmoToolsReflection.Get<PWLib.UserControls.ucDoubleUpDown>(recorder, "numericSamplingTime").DoubleValue = 0.5;
+            // "Generate artificial data..." with the dialog's defaults (0, 100 Hz, 100) and 512 samples
+            ElmoTesterUi.AnswerDialogs(() => ElmoToolsReflection.Click(recorder, "generateArtificialDataToolStripMenuItem_Click"), ElmoTesterUi.Press("OK"));
+            Assert.Equal(255.5, ElmoToolsReflection.Get<LineItem>(recorder, "_line1").Points[511].X, 6);
+            Assert.Contains("Peak frequency: 101.56 Hz", ElmoToolsReflection.Get<TextBox>(recorder, "textBoxData").Text);
             Assert.Equal(512, ElmoToolsReflection.Get<PWLibForms.Forms.SpectrumAnalyzerForm>(recorder, "_spectrumForm").NumSamples);
             recorder.Dispose();
             form.Dispose();

@@ -419,7 +419,7 @@ namespace AlraDex.ElmoTester
 
         private void generateArtificialDataToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            int timeMsec = numericSamplingTime.IntValue;
+            double timeMsec = numericSamplingTime.DoubleValue;
             int numSamples = numericNumSamples.IntValue;
 
             object[] parms = PWLib.Forms.InputPromptDialog.GetMultipleInputs(
@@ -439,9 +439,8 @@ namespace AlraDex.ElmoTester
 
             // roughly match the Elmo's precision
             int fnDeriv = 100;
-            // This uses the same ×10 scale as BeginRecordingWithCurrentSettings, but it starts
-            // from the whole-millisecond IntValue.
-            int timeSampleMultiplier = timeMsec * 10;
+            // This uses the same ×10 scale as BeginRecordingWithCurrentSettings.
+            int timeSampleMultiplier = MathUtil.RoundInt(timeMsec * 10);
 
             ElmoRecorderResponse resp1 = new ElmoRecorderResponse(fnDeriv, timeSampleMultiplier);
             resp1.Values = new double[numSamples];

@@ -146,6 +146,7 @@ namespace AlraDex.ElmoTester
             _connectEthernetForm.ConnectClicked += () =>
                 {
                     WriteConfig();
+                    ResetMotorFaults();
                     _newSystemTesterForm.SetAvailableAxes(new[] { PWLibForms.SystemTester.TestAxisId.AzimuthAxis,
                         PWLibForms.SystemTester.TestAxisId.AltitudeAxis});
                     return ConnectAndUpdate(_connectEthernetForm.IpAddress, _connectEthernetForm.Port,
@@ -426,6 +427,8 @@ namespace AlraDex.ElmoTester
 
             _axisCountsPerRev = _elmo.GetInt("CA[18]");
             SetDataGrid(rowCountsPerRev, 1, _axisCountsPerRev);
+            if (_pxpForm != null)
+                _pxpForm.AxisCountsPerRev = _axisCountsPerRev;
         }
 
         void Disconnect()
@@ -1541,8 +1544,8 @@ namespace AlraDex.ElmoTester
 
         private void pointXPSlewingToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // Created on first use with the counts per rev and axis known at that moment. The
-            // refresh timer and the axis handlers skip it while it is null.
+            // Created on first use with the counts per rev and axis known at that moment; each connect
+            // updates its counts per rev. The refresh timer and the axis handlers skip it while it is null.
             if (_pxpForm == null)
             {
                 _pxpForm = new PointXPSlewForm(_elmo);

@@ -150,9 +150,7 @@ namespace AlraDex.ElmoTester.SystemTest
 
             if (LogLines.Count > 0)
             {
-                // This heading reuses the "errors" id, so when both sections appear the page holds
-                // two elements with the same id.
-                linkId = GetHtmlTestId("errors");
+                linkId = GetHtmlTestId("log");
                 add(@"<h3 id=""" + linkId + @""">Log</h3>");
                 add("<pre>");
                 foreach (var line in LogLines)
@@ -183,7 +181,7 @@ namespace AlraDex.ElmoTester.SystemTest
         #region Private helpers
         string GetHtmlTestId(string postfix="")
         {
-            // Ids are built from the test number, e.g. test 7 gives "test7", "test7_errors", or
+            // Ids are built from the test number, e.g. test 7 gives "test7", "test7_errors", "test7_log", or
             // "test7_" plus the image file name.
             var id = string.Format("test{0}", _testNumber);
             if (!string.IsNullOrEmpty(postfix))
@@ -240,6 +238,8 @@ namespace AlraDex.ElmoTester.SystemTest
 
             _csvWriter.WriteLine(normalLine);
 
+            if (_jsWriter == null)
+                return;
             _jsNextChunk.AppendLine(jsLine);
             WriteNextJsChunk();
         }
@@ -271,6 +271,7 @@ namespace AlraDex.ElmoTester.SystemTest
             }
             catch (Exception ex)
             {
+                _csvWriter = null;
                 AddError("Error creating file " + csvPath + ": " + ex.Message);
             }
 
