@@ -153,6 +153,10 @@ namespace AlraDex.Tests
         [Fact]
         public void GotoInCountsWithDecelAndJerkThenAgainIgnores1009()
         {
+            // switching units before a connection keeps the values
+            Get<RadioButton>("radioCounts").Checked = true;
+            Get<RadioButton>("radioDegs").Checked = true;
+            Assert.Equal(5m, Get<NumericUpDown>("numericVelocity").Value);
             Connect();
             Click("buttonMotorOn");
             Get<RadioButton>("radioCounts").Checked = true;
