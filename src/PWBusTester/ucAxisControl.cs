@@ -203,7 +203,7 @@ namespace AlraDex.PWBusTester {
 
             // These label rows have no entry in _axisValueRow, so they are never fetched; their
             // checkbox cell is only painted over.
-            int[] noCheckboxRows = { rowRoundTripTime, rowMotorOutput, rowMotionState, rowErrorCode, rowHomeSensor };
+            int[] noCheckboxRows = { rowRoundTripTime, rowMotorOutput, rowMotionState, rowErrorCode, rowHomeSensor, rowPositionScaled };
 
             dataGridStatus.CellPainting += (sender, e) => {
                 if(noCheckboxRows.Contains(e.RowIndex) && e.ColumnIndex == 2) {
