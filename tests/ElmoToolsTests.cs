@@ -190,7 +190,7 @@ namespace AlraDex.Tests
         }
 
         [Fact]
-        public void ArtificialDataAtHalfAMillisecondPeaksAt100HzInBothSpectra()
+        public void ArtificialDataAtHalfAMillisecondPeaksNear100HzInBothSpectra()
         {
             ElmoCommSession elmo;
             var form = NewTester(out elmo);
