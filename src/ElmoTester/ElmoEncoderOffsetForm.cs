@@ -67,7 +67,7 @@ namespace AlraDex.ElmoTester
         private void OffsetEncoderDegs(double offsetDegs) {
             double encPerRev = _elmo.GetInt("CA[18]");
             // Converts degrees to encoder counts, taking CA[18] as counts per revolution. With
-            // 4096 counts, 90 degs gives 1024, and 0.1 degs rounds 0.4096 to 0.
+            // 4096 counts, 90 degs gives 1024, and 0.1 degs rounds 1.14 to 1.
             int offsetCounts = MathUtil.RoundInt(offsetDegs / 360 * encPerRev);
             // Drops any earlier queued requests so only this batch is sent.
             _elmo.ClearRequests();

@@ -334,10 +334,10 @@ namespace AlraDex.ElmoTester
 
             // The drive setting is in tenths of a millisecond, so the millisecond value is scaled
             // by 10 and rounded. For example, 0.1 ms gives 1 and 1.5 ms gives 15.
-            int samplingFreqMSec = MathUtil.RoundInt(numericSamplingTime.DoubleValue * 10);
+            int samplingTime = MathUtil.RoundInt(numericSamplingTime.DoubleValue * 10);
             int numSamples = numericNumSamples.IntValue;
 
-            _recorder.BeginRecording(var1Num, var2Num, triggerVarNum, samplingFreqMSec, numSamples);
+            _recorder.BeginRecording(var1Num, var2Num, triggerVarNum, samplingTime, numSamples);
         }
 
         private void buttonRecord_Click(object sender, EventArgs e)
@@ -448,8 +448,7 @@ namespace AlraDex.ElmoTester
             for (int i = 0; i < numSamples; i++)
             {
                 // I.e., resp1 = X vs time data
-                double faux = (amplitude * Math.Sin(i * timeMsec / 1000.0 * freqHz * Math.PI * 2)) + dcLevel;
-                resp1.Values[i] = faux;
+                resp1.Values[i] = (amplitude * Math.Sin(i * timeMsec / 1000.0 * freqHz * Math.PI * 2)) + dcLevel;
             }
 
             PlotRecordedData(resp1, null);
@@ -458,7 +457,7 @@ namespace AlraDex.ElmoTester
 
         private void SaveDataAsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            var dlgResult = MessageBox.Show("Not yet implemented");
+            MessageBox.Show("Not yet implemented");
         }
     }
 }

@@ -645,14 +645,14 @@ namespace AlraDex.ElmoTester
                     _pxpForm.PosTicks = posReq.ResponseAsInt;
                 }
                 // Example: PX of 8,000,000 with 32,000,000 counts/rev gives 90.00000 degs.
-                double posDegs = ((double)posReq.ResponseAsDouble / _axisCountsPerRev) * 360.0;
+                double posDegs = (posReq.ResponseAsDouble / _axisCountsPerRev) * 360.0;
                 _unwindEncoderForm.PosDegs = posDegs;
                 SetDataGrid(rowPositionDegs, 1, string.Format("{0:0.00000}", posDegs));
                 SetDataGrid(rowPositionErrorArcsec, 1, string.Format("{0:0.00}", posErrArcsec));
                 SetDataGrid(rowPositionErrorRmsArcsec, 1, string.Format("{0:0.00}", _posErrorStats.Rms));
                 double velCountsPerSec = velReq.ResponseAsDouble;
                 // Example: 1,777,778 counts/sec with 32,000,000 counts/rev gives 20.00000 degs/sec
-                // and 72,000.000 arcsec/sec.
+                // and 72,000.009 arcsec/sec.
                 double velDegsPerSec = (velCountsPerSec / _axisCountsPerRev) * 360.0;
                 double velArcSecPerSec = velDegsPerSec * 3600.0;
                 SetDataGrid(rowMeasuredVelocityCountsPerSec, 1, velCountsPerSec);

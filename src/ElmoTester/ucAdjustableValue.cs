@@ -86,8 +86,7 @@ namespace AlraDex.ElmoTester
 				OnAdjustValue(0);
 			else
 			{
-				var valueToUse = scaleFactor * oldValue;
-				OnAdjustValue(valueToUse);
+				OnAdjustValue(scaleFactor * oldValue);
 			}
 		}
 

@@ -9,7 +9,7 @@ namespace AlraDex.ElmoTester.SystemTest
 {
     /// <summary>
     /// One section of the test report; usually corresponds to one Command
-    /// Owned by a TestReportGenerator
+    /// Owned by a TestReport
     /// </summary>
     class TestReportSection
     {
@@ -124,8 +124,7 @@ namespace AlraDex.ElmoTester.SystemTest
             }
             add("</ul>");
 
-            var s = html.ToString();
-            return s;            
+            return html.ToString();
         }
 
         /// <summary>
@@ -173,8 +172,7 @@ namespace AlraDex.ElmoTester.SystemTest
                 add(@"<div><h3 id=""" + linkId + @""">" + img.RelPath + "</h3>" + @"<img src='" + img.RelPath + @"' /></div>");
             }
 
-            var s = html.ToString();
-            return s;
+            return html.ToString();
         }
         #endregion
 
