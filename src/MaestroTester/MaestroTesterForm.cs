@@ -498,39 +498,39 @@ namespace AlraDex.MaestroTester
 
       StringBuilder sb = new StringBuilder();
 
-      dr(String.Format("Pos: {0}", pos));
-      dr(String.Format("User Units: {0}", userUnits));
-      dr(String.Format("Tracking error: {0}", trackingError));
-      dr(String.Format("Vel: {0}", velocity));
-      dr(String.Format("Torque: {0}", torque));
-      dr(String.Format("Vel setting: {0}", SelectedAxis.Velocity));
-      dr(String.Format("Accel setting: {0}", SelectedAxis.Acceleration));
-      dr(String.Format("Decel setting: {0}", SelectedAxis.Deceleration));
-      dr(String.Format("Jerk setting: {0}", SelectedAxis.Jerk));
-      dr(String.Format("Direction setting: {0}", SelectedAxis.Direction));
-      dr(String.Format("Mode: {0}", mode));
-      dr(String.Format("Error code: {0}", errorCode));
-      dr(String.Format("Emcy error: {0}", emergencyCode));
-      dr(String.Format("Inputs: 0x{0:X8} (In1={1}, In2={2})", digInput, input1, input2));
-      dr(String.Format("Op mode: {0}", mode402));
-      dr(String.Format("Status register: {0}", status_reg));
-      dr(String.Format("MCS Limit register: {0}", mcs_limit_reg));
+      AddStatusLine(String.Format("Pos: {0}", pos));
+      AddStatusLine(String.Format("User Units: {0}", userUnits));
+      AddStatusLine(String.Format("Tracking error: {0}", trackingError));
+      AddStatusLine(String.Format("Vel: {0}", velocity));
+      AddStatusLine(String.Format("Torque: {0}", torque));
+      AddStatusLine(String.Format("Vel setting: {0}", SelectedAxis.Velocity));
+      AddStatusLine(String.Format("Accel setting: {0}", SelectedAxis.Acceleration));
+      AddStatusLine(String.Format("Decel setting: {0}", SelectedAxis.Deceleration));
+      AddStatusLine(String.Format("Jerk setting: {0}", SelectedAxis.Jerk));
+      AddStatusLine(String.Format("Direction setting: {0}", SelectedAxis.Direction));
+      AddStatusLine(String.Format("Mode: {0}", mode));
+      AddStatusLine(String.Format("Error code: {0}", errorCode));
+      AddStatusLine(String.Format("Emcy error: {0}", emergencyCode));
+      AddStatusLine(String.Format("Inputs: 0x{0:X8} (In1={1}, In2={2})", digInput, input1, input2));
+      AddStatusLine(String.Format("Op mode: {0}", mode402));
+      AddStatusLine(String.Format("Status register: {0}", status_reg));
+      AddStatusLine(String.Format("MCS Limit register: {0}", mcs_limit_reg));
 
-      dr(String.Format("End of motion reason: {0}", endOfMotionReason));
-      dr(String.Format("Axis error ID: {0}", errorId));
-      dr(String.Format("Status word: 0x{0:X4}", statusWord));
-      dr(String.Format("State: 0x{0:X8}", state));
+      AddStatusLine(String.Format("End of motion reason: {0}", endOfMotionReason));
+      AddStatusLine(String.Format("Axis error ID: {0}", errorId));
+      AddStatusLine(String.Format("Status word: 0x{0:X4}", statusWord));
+      AddStatusLine(String.Format("State: 0x{0:X8}", state));
       // The state word is cast to MC_STATE_SINGLE and listed as its set flags, separated by
       // commas.
-      dr("State: " + EnumUtil.ToFlagString((MC_STATE_SINGLE)state, ", "));
+      AddStatusLine("State: " + EnumUtil.ToFlagString((MC_STATE_SINGLE)state, ", "));
       
 
-      dr(String.Format("Read time: {0:0.0} ms", sw.Elapsed.TotalMilliseconds));
+      AddStatusLine(String.Format("Read time: {0:0.0} ms", sw.Elapsed.TotalMilliseconds));
 
       textBoxStatus.Text = sb.ToString();
       
       // Local function for appending status text
-      void dr(string text)
+      void AddStatusLine(string text)
       {
         sb.AppendLine(text);
       }
@@ -587,18 +587,18 @@ namespace AlraDex.MaestroTester
         mult = 1 / CountsToDegs(SelectedAxisIndex, 1.0);
       }
 
-      SelectedAxis.Velocity = (double)(mult * (double)numericVelocity.Value);
-      SelectedAxis.Acceleration = (double)(mult * (double)numericAcceleration.Value);
+      SelectedAxis.Velocity = mult * (double)numericVelocity.Value;
+      SelectedAxis.Acceleration = mult * (double)numericAcceleration.Value;
 
       if (checkBoxUseDecel.Checked)
       {
-        SelectedAxis.Deceleration = (double)(mult * (double)numericDeceleration.Value);
+        SelectedAxis.Deceleration = mult * (double)numericDeceleration.Value;
       }
       else
       {
         // With the decel box unchecked, deceleration takes the acceleration value, so the move
         // profile is symmetric.
-        SelectedAxis.Deceleration = (double)(mult * (double)numericAcceleration.Value);
+        SelectedAxis.Deceleration = mult * (double)numericAcceleration.Value;
       }
 
       SelectedAxis.Direction = MC_DIRECTION_ENUM.POSITIVE;
@@ -606,10 +606,9 @@ namespace AlraDex.MaestroTester
       // With jerk unchecked, the axis keeps whatever jerk it already had.
       if (checkBoxUseJerk.Checked)
       {
-        SelectedAxis.Jerk = (double)(mult * (double)numericJerk.Value);
+        SelectedAxis.Jerk = mult * (double)numericJerk.Value;
       }
-      double pos = mult * (double)numericGotoPos.Value;
-      return pos;
+      return mult * (double)numericGotoPos.Value;
     }
     void buttonStop_Click(object sender, EventArgs e)
     {
@@ -665,7 +664,7 @@ namespace AlraDex.MaestroTester
       ReportOnError(
         () =>
         {
-          double pos = ReadMoveParams();
+          ReadMoveParams();
           // The velocity is read back from the axis after ReadMoveParams has set it, so the jog
           // speed follows the velocity box and unit choice. The sign alone sets the direction.
           SelectedAxis.MoveVelocity(-(float)SelectedAxis.Velocity, MC_BUFFERED_MODE_ENUM.ABORTING);
@@ -677,7 +676,7 @@ namespace AlraDex.MaestroTester
       ReportOnError(
         () =>
         {
-          double pos = ReadMoveParams();
+          ReadMoveParams();
           SelectedAxis.MoveVelocity((float)SelectedAxis.Velocity, MC_BUFFERED_MODE_ENUM.ABORTING);
         }
       );
@@ -768,7 +767,7 @@ namespace AlraDex.MaestroTester
 
       var now = DateTime.Now;
       // The time is averaged per request. Example: 100 loops in 250 ms gives 2.5 ms.
-      double roundTripMsec = (double)sw.Elapsed.TotalMilliseconds / loops;
+      double roundTripMsec = sw.Elapsed.TotalMilliseconds / loops;
       if (loops > 1)
       {
         Log(String.Format("{0} loops in {1} ms ({2:0.0} ms/loop)", loops, sw.Elapsed.TotalMilliseconds, roundTripMsec));
@@ -993,9 +992,8 @@ namespace AlraDex.MaestroTester
         () =>
         {
           Log("Stopping");
-          MC_BUFFERED_MODE_ENUM bufferMode0 = MC_BUFFERED_MODE_ENUM.ABORTING;
-          MC_BUFFERED_MODE_ENUM bufferMode1 = MC_BUFFERED_MODE_ENUM.BUFFERED;
-          SelectedAxis.Halt(bufferMode0);
+          MC_BUFFERED_MODE_ENUM BUFFER_MODE = MC_BUFFERED_MODE_ENUM.ABORTING;
+          SelectedAxis.Halt(BUFFER_MODE);
         }
       );
     }
