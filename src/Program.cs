@@ -55,8 +55,7 @@ namespace AlraDex
             string[] args = Environment.GetCommandLineArgs();
             if (args.Length > 1)
             {
-                string arg1 = args[1];
-                LaunchForm(arg1);
+                LaunchForm(args[1]);
             }
             else
             {

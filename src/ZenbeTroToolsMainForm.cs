@@ -118,8 +118,7 @@ namespace AlraDex
         private void buttonShowLogWindow_Click(object sender, EventArgs e)
         {
             PWLib.LogUtil.UseAccurateLocalTime();
-            var nlogForm = new NLogForm();
-            nlogForm.Show();
+            new NLogForm().Show();
         }
 
         /// <summary>

@@ -48,7 +48,7 @@ namespace AlraDex.PWBusTester {
 					if (commandArgsHex.Trim().Length > 0) {
 						argsBytes = StringUtil.HexStringToBytes(commandArgsHex.Trim());
 					}
-					AuxPacket packet = new AuxPacket((AuxAddress)32, (AuxAddress)sendToByte, (EfaCommand)commandByte, argsBytes);
+					AuxPacket packet = new AuxPacket(AuxAddress.Pc, (AuxAddress)sendToByte, (EfaCommand)commandByte, argsBytes);
 					List<byte> packetBytes = packet.ToBytes();
 					this.ucTerminal.WriteLine("SEND: " + StringUtil.ToHexString(packetBytes));
 					_aux.WriteBytes(packetBytes.ToArray());

@@ -548,7 +548,7 @@ namespace AlraDex.PWBusTester {
                 yield return 0;
                 while(true) {
                     status = GetStatusWord();
-                    if(status.ErrorCode != 0) {
+                    if(status.ErrorCode != MotorError.None) {
                         Log($"ERROR: motor is reporting error code {status.ErrorCode}");
                         Axis.Stop();
                         yield break;
@@ -1185,8 +1185,7 @@ namespace AlraDex.PWBusTester {
         PWBusAxisStatusWord GetStatusWord() {
             // Fetches the status word alone, independent of which rows are checked.
             object[] responseValues = Axis.GetValues(PWBusAxisValue.StatusWord);
-            var status = new PWBusAxisStatusWord((int)responseValues[0]);
-            return status;
+            return new PWBusAxisStatusWord((int)responseValues[0]);
         }
 
 
